@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using Microsoft.Win32;
 using System.Windows.Forms;
 using System.IO;
@@ -11,8 +12,10 @@ namespace Registrierung
     {
         public static bool isOK(Registrationdata regData)
         {
-            string url = ("http://www.vendor.example/vod/checkActivation.php?productcode=" + regData.productCode + "&email=" + regData.email + "&product=" + regData.productname + "&productversion=" + regData.productversion + "&personalID=" + regData.personalID);
-            string Fileonserver = Application.ExecutablePath.Remove(Application.ExecutablePath.LastIndexOf("\\")) + "\\reg.000";
+            // The server comes from the setting "ActivationServer" in Registrierung.exe.config.
+            string server = ConfigurationManager.AppSettings["ActivationServer"] ?? "http://www.vendor.example/vod/checkActivation.php";
+            string url = (server + "?productcode=" + regData.productCode + "&email=" + regData.email + "&product=" + regData.productname + "&productversion=" + regData.productversion + "&personalID=" + regData.personalID);
+            string Fileonserver = Path.GetDirectoryName(Application.ExecutablePath) + "\\reg.000";
 
             
             try

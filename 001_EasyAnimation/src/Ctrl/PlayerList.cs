@@ -292,7 +292,7 @@ namespace easyAnimation.Ctrl
 
         private string GetAppPath()
         {
-            return Application.ExecutablePath.Remove( Application.ExecutablePath.LastIndexOf( "\\" ) );
+            return Path.GetDirectoryName( Application.ExecutablePath );
         }
 
         #endregion private methods

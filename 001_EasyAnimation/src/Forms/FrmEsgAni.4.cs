@@ -1,10 +1,6 @@
 namespace EasyAnimation.Forms
 {
-    using easyAnimation.CtrlBoardHelper;
     using EasyAnimation.Ctrl;
-    using EasyAnimation.File;
-    using EasyAnimation.ObjectModel;
-    using EsgAnimation.Const;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -279,9 +279,8 @@ namespace EasyAnimation.Forms
 
         private string GetAppPath()
         {
-            // ExecutablePath is the full path of the exe. Cutting at the last backslash leaves the
-            // folder without a trailing separator, so callers add one themselves.
-            return System.Windows.Forms.Application.ExecutablePath.Remove(System.Windows.Forms.Application.ExecutablePath.LastIndexOf("\\"));
+            // The folder of the exe, without a trailing separator, so callers add one themselves.
+            return Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
         }
 
         /// <summary>
@@ -910,6 +909,7 @@ namespace EasyAnimation.Forms
             }
 
             scene.SendKeys(e);
+            shortcutPressed(e.Control, e.KeyCode);
         }
 
         /// <summary>

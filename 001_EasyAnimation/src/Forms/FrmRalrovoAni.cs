@@ -15,7 +15,7 @@ namespace EasyAnimation.Forms
 	/// <summary>
 	/// Hauptformular
 	/// </summary>
-	public partial class FrmRalrovoAni : Form
+	public partial class FrmEsgAni : Form
 	{
         private bool cancelExport;
         private bool changesHappend;
@@ -243,14 +243,14 @@ namespace EasyAnimation.Forms
         /// </summary>
 		private int toolTextSize = 7;
 
-		public FrmRalrovoAni()
+		public FrmEsgAni()
 		{
 			InitializeComponent();
 		}
 
 		#region Load
 
-		private void FrmRalrovoAni_Load(object sender, System.EventArgs e)
+		private void FrmEsgAni_Load(object sender, System.EventArgs e)
 		{
             // Subscribed before anything is loaded, so the ChangesHappen call made after reopening
             // the autosave file further down reaches this form and updates its title.
@@ -500,7 +500,7 @@ namespace EasyAnimation.Forms
 
 
 
-        private void FrmRalrovoAni_FormClosing(object sender, FormClosingEventArgs e)
+        private void FrmEsgAni_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancel keeps the form open; any other answer continues with shutdown.
             DialogResult g = this.BewareOfLoosingData();

@@ -10,7 +10,7 @@ namespace EasyAnimation.Forms
     public partial class FrmUpdater : Form
     {
         private string str_SourceFile = "http://www.updates.example/upd.exe";
-        private string str_DestinationFile = Application.ExecutablePath.Remove( Application.ExecutablePath.LastIndexOf( "\\" ) ) + "\\upd.exe";
+        private string str_DestinationFile = Path.GetDirectoryName( Application.ExecutablePath ) + "\\upd.exe";
 
         public FrmUpdater( string _str_SourceFile )
         {
@@ -86,7 +86,7 @@ namespace EasyAnimation.Forms
 
         void Client2_DownloadFileCompleted( object sender, AsyncCompletedEventArgs e )
         {
-            string path = Application.ExecutablePath.Remove( Application.ExecutablePath.LastIndexOf( "\\" ) );
+            string path = Path.GetDirectoryName( Application.ExecutablePath );
             System.Diagnostics.Process.Start( path + "\\Updater.exe" );
             System.Diagnostics.Process.GetCurrentProcess().Kill();
         }

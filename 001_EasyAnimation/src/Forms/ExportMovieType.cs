@@ -1,0 +1,8 @@
+namespace EasyAnimation.Forms
+{
+    public enum ExportMovieType
+    {
+        video,
+        flash
+    }
+}

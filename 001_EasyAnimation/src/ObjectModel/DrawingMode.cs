@@ -1,0 +1,11 @@
+namespace easyAnimation.ObjectModel
+{
+    public enum DrawingMode
+    {
+        Select,
+        Arrow,
+        Line,
+        Cycle,
+        Rectangle
+    }
+}

@@ -1,0 +1,27 @@
+using System.Windows.Forms;
+using easyAnimation.Ctrl;
+using Xunit;
+
+namespace EasyAnimation.Tests
+{
+    public class StartTests
+    {
+        [Fact]
+        public void MainWindowLoadsMenusListsAndOneScene()
+        {
+            using (var form = Editor.Start())
+            {
+                Assert.Equal("easy Animation Demo", form.Text);
+                Assert.Equal("Datei", Editor.Get<Label>(form, "l_Menu_Datei").Text);
+                Assert.Equal("Bearbeiten", Editor.Get<Label>(form, "l_Menu_Bearbeiten").Text);
+                Assert.Equal("Vorlagen", Editor.Get<Label>(form, "l_MM_Vorlage").Text);
+                Assert.Equal("Hilfe", Editor.Get<Label>(form, "l_Menu_hilfe").Text);
+                Assert.Equal(2, Editor.Get<FlowLayoutPanel>(Editor.Get<FieldList>(form, "fieldList"), "flpMain").Controls.Count);
+                Assert.NotNull(Editor.Get<PlayerList>(form, "playerList").GetPlayerListItem(0));
+                Assert.NotNull(Editor.Get<PlayerList>(form, "toolList").GetPlayerListItem(37));
+                Assert.Equal(1, Editor.Get<int>(form, "FrameCounter"));
+                Assert.NotNull(Editor.Get<Scene>(form, "scene").FieldImage);
+            }
+        }
+    }
+}
