@@ -632,6 +632,8 @@ namespace easyAnimation.Ctrl
 		protected override void OnMouseDown(MouseEventArgs e)
 		{
 			base.OnMouseDown(e);
+			// Takes the focus, so that OnKeyDown and OnKeyUp see Shift and the arrow keys.
+			this.Focus();
 			this.mouseDownPosition = e.Location;
 			this.multiSelectionStartPoint = Point.Empty;
 			if (e.Button == MouseButtons.Left)
@@ -923,6 +925,16 @@ namespace easyAnimation.Ctrl
 					}
 				}
 			}
+		}
+
+		/// <summary>
+		/// The arrow keys move the selected tools, so they are raised as key events instead of
+		/// moving the focus to the next control.
+		/// </summary>
+		protected override bool IsInputKey(Keys keyData)
+		{
+			Keys key = keyData & Keys.KeyCode;
+			return key == Keys.Left || key == Keys.Right || key == Keys.Up || key == Keys.Down || base.IsInputKey(keyData);
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)
