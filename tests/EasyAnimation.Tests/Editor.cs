@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using easyAnimation;
+using easyAnimation.Ctrl;
 using EasyAnimation.Forms;
 using Xunit;
 
@@ -18,6 +21,23 @@ namespace EasyAnimation.Tests
     internal static class Editor
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// The URLs handed to the desktop's URL opener: a recording xdg-open is put first on the
+        /// PATH before any form opens, so no browser starts.
+        /// </summary>
+        public static readonly string OpenedUrls;
+
+        static Editor()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            OpenedUrls = Path.Combine(folder, "urls.txt");
+            string opener = Path.Combine(folder, "xdg-open");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" >> '" + OpenedUrls + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
 
         public static string AppPath
         {
@@ -118,6 +138,48 @@ namespace EasyAnimation.Tests
                 Get<ComboBox>(dialog, "fileNameComboBox").Text = fileName;
                 Get<Button>(dialog, "openSaveButton").PerformClick();
             };
+        }
+
+        /// <summary>
+        /// A click as the control raises it, reaching the handlers the designer wired.
+        /// </summary>
+        public static void Click(Control control)
+        {
+            Call(control, "OnClick", EventArgs.Empty);
+        }
+
+        public static void Mouse(Control control, string what, int x, int y, MouseButtons button = MouseButtons.Left)
+        {
+            Call(control, "OnMouse" + what, new MouseEventArgs(button, 1, x, y, 0));
+        }
+
+        /// <summary>
+        /// Presses at from, moves to to and releases there.
+        /// </summary>
+        public static void Drag(Control control, Point from, Point to)
+        {
+            Mouse(control, "Down", from.X, from.Y);
+            Mouse(control, "Move", (from.X + to.X) / 2, (from.Y + to.Y) / 2);
+            Mouse(control, "Move", to.X, to.Y);
+            Mouse(control, "Up", to.X, to.Y);
+        }
+
+        /// <summary>
+        /// Drops the list item with the id onto the scene at the client point, as a drag from
+        /// the list ends.
+        /// </summary>
+        public static Tool Drop(FrmEsgAni form, string list, int id, int x, int y)
+        {
+            Scene scene = Get<Scene>(form, "scene");
+            PlayerListItem item = Get<PlayerList>(form, list).GetPlayerListItem(id);
+            Point screen = scene.PointToScreen(new Point(x, y));
+            Call(scene, "OnDragDrop", new DragEventArgs(new DataObject("PlayerListItem", item), 0, screen.X, screen.Y, DragDropEffects.Copy, DragDropEffects.Copy));
+            return scene.GetTools().Last();
+        }
+
+        public static Point Centre(Tool tool)
+        {
+            return new Point(tool.CurrentPositionZoomed.X + tool.Width / 2, tool.CurrentPositionZoomed.Y + tool.Height / 2);
         }
 
         public static string[] LangMsg(FrmEsgAni form)
