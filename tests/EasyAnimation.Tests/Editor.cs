@@ -22,23 +22,6 @@ namespace EasyAnimation.Tests
     {
         private const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
 
-        /// <summary>
-        /// The URLs handed to the desktop's URL opener: a recording xdg-open is put first on the
-        /// PATH before any form opens, so no browser starts.
-        /// </summary>
-        public static readonly string OpenedUrls;
-
-        static Editor()
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            OpenedUrls = Path.Combine(folder, "urls.txt");
-            string opener = Path.Combine(folder, "xdg-open");
-            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" >> '" + OpenedUrls + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
-            Environment.SetEnvironmentVariable("PATH", folder + ":" + Environment.GetEnvironmentVariable("PATH"));
-        }
-
         public static string AppPath
         {
             get { return Path.GetDirectoryName(Application.ExecutablePath); }

@@ -23,5 +23,20 @@ namespace EasyAnimation.Tests
                 Assert.NotNull(Editor.Get<Scene>(form, "scene").FieldImage);
             }
         }
+
+        [Fact]
+        public void LanguageFileGivesNinetyEightEntriesWithStarsAsLineBreaks()
+        {
+            using (var form = Editor.Start())
+            {
+                string[] langMsg = Editor.LangMsg(form);
+                Assert.Equal(98, langMsg.Length);
+                Assert.Equal("", langMsg[0]);
+                Assert.Equal("Die Animation wurde geändert.\rMöchten Sie die Änderungen speichern?", langMsg[30]);
+                // Entry 18 holds two variants; the menus show the first.
+                Assert.Equal("Fixieren", Editor.Get<Label>(form, "l_fixIt").Text);
+                Assert.Equal("Exportieren als avi...", Editor.Get<Label>(form, "l_MM_exportAvi").Text);
+            }
+        }
     }
 }
