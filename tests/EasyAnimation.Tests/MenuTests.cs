@@ -204,10 +204,14 @@ namespace EasyAnimation.Tests
         }
 
         [Fact]
-        public void HelpMenuShowsTheInfo()
+        public void HelpMenuOpensPagesWithoutFailingAndShowsTheInfo()
         {
             using (var form = Editor.Start())
             {
+                // Here no URL opener answers; the menu carries on all the same.
+                Editor.Click(Editor.Get<Label>(form, "l_MM_NewHelp"));
+                Editor.Click(Editor.Get<Label>(form, "l_MM_Website"));
+
                 string shown = null;
                 Editor.Dialogs(() => Editor.Click(Editor.Get<Label>(form, "l_MM_info")), dialog =>
                 {

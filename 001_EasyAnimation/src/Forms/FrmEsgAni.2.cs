@@ -40,19 +40,19 @@ namespace EasyAnimation.Forms
             // en, es or fr, nothing opens. Menus are closed first.
             if (configStr == "de")
             {
-                System.Diagnostics.Process.Start("http://www.coach-board.example");
+                this.OpenWebsite("http://www.coach-board.example");
             }
             if (configStr == "en")
             {
-                System.Diagnostics.Process.Start("http://coach-board.example/index.php?lan=en");
+                this.OpenWebsite("http://coach-board.example/index.php?lan=en");
             }
             if (configStr == "es")
             {
-                System.Diagnostics.Process.Start("http://coach-board.example/index.php?lan=es");
+                this.OpenWebsite("http://coach-board.example/index.php?lan=es");
             }
             if (configStr == "fr")
             {
-                System.Diagnostics.Process.Start("http://coach-board.example/index.php?lan=fr");
+                this.OpenWebsite("http://coach-board.example/index.php?lan=fr");
             }
         }
 
