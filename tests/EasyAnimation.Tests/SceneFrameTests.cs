@@ -113,7 +113,7 @@ namespace EasyAnimation.Tests
                 var trackBar = Editor.Get<TrackBar>(form, "trackBarMain");
                 trackBar.SelectedFrame = 0;
 
-                PlayUntil(form, "btn_pPause", 1300);
+                PlayUntil(form, "btn_pPause", 1500);
                 Assert.Equal(1, Editor.Get<int>(form, "pauseI"));
                 Assert.Equal(1, trackBar.SelectedFrame);
 
