@@ -84,6 +84,7 @@ namespace EasyAnimation.Tests
                     var strip = Editor.Get<TextBox>(scene, "tbSceneText");
                     Editor.Mouse(scene, "Down", scene.Width / 2, scene.Height - 3);
                     Assert.True(strip.Visible);
+                    Assert.True(strip.Focused);
                     strip.Text = "Konter";
                     Editor.Mouse(scene, "Down", 10, 10);
                     Assert.False(strip.Visible);
@@ -160,6 +161,13 @@ namespace EasyAnimation.Tests
                 Assert.Equal(1, Editor.Get<int>(form, "FrameCounter"));
                 Assert.InRange(Editor.Get<double>(form, "dd_speed"), 0.99, 1.01);
                 Assert.Equal("easy Animation Demo", form.Text);
+                // A move on the first scene stays when the scene is shown again.
+                Tool cone = Editor.Drop(form, "toolList", 40, 300, 300);
+                Point at = Editor.Centre(cone);
+                Editor.Drag(scene, at, new Point(at.X + 60, at.Y + 30));
+                Point moved = cone.CurrentPosition;
+                Editor.Call(form, "TrackBarMain_SliderMoved", form, EventArgs.Empty);
+                Assert.Equal(moved, cone.CurrentPosition);
 
                 string demo = Editor.LangMsg(form)[60];
                 foreach (string item in new[] { "l_MM_open", "l_MM_save", "l_MM_saveAs", "l_MM_exportAvi", "l_MM_exportFlash" })

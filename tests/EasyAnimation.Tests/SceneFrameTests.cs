@@ -88,17 +88,17 @@ namespace EasyAnimation.Tests
             using (var form = Editor.Start())
             {
                 Tool player = TwoScenes(form);
-                Editor.Get<SpeedSlider>(form, "speedSlider1").setSpeedValue(2.0);
-                Assert.InRange(Editor.Get<double>(form, "dd_speed"), 1.95, 2.05);
+                Editor.Get<SpeedSlider>(form, "speedSlider1").setSpeedValue(0.5);
+                Assert.InRange(Editor.Get<double>(form, "dd_speed"), 0.45, 0.55);
 
                 Editor.Get<TrackBar>(form, "trackBarMain").SelectedFrame = 0;
                 DateTime start = DateTime.Now;
                 Editor.Click(Editor.Get<Panel>(form, "btn_pPlay"));
 
-                Assert.InRange((DateTime.Now - start).TotalMilliseconds, 450, 3000);
+                Assert.InRange((DateTime.Now - start).TotalMilliseconds, 1800, 5000);
                 Assert.Equal(player.GetPosition(1, false), player.CurrentPosition);
                 Assert.Equal(1, Editor.Get<TrackBar>(form, "trackBarMain").SelectedFrame);
-                Assert.Equal("00:00", Editor.Get<Label>(form, "l_Time").Text); // (0 + 0.5) / 2 seconds
+                Assert.Equal("00:02", Editor.Get<Label>(form, "l_Time").Text); // (0 + 1) / 0.5 seconds
                 Assert.False(Editor.Get<bool>(form, "playing"));
             }
         }
@@ -116,6 +116,12 @@ namespace EasyAnimation.Tests
                 PlayUntil(form, "btn_pPause", 1500);
                 Assert.Equal(1, Editor.Get<int>(form, "pauseI"));
                 Assert.Equal(1, trackBar.SelectedFrame);
+
+                // Play resumes where the pause stopped.
+                int paused = Editor.Get<int>(form, "pauseMilli");
+                PlayUntil(form, "btn_pPause", 200);
+                Assert.Equal(1, Editor.Get<int>(form, "pauseI"));
+                Assert.InRange(Editor.Get<int>(form, "pauseMilli"), paused + 100, 1000);
 
                 PlayUntil(form, "btn_pStop", 300);
                 Assert.Equal(0, trackBar.SelectedFrame);

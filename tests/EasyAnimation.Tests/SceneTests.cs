@@ -71,20 +71,34 @@ namespace EasyAnimation.Tests
         }
 
         [Fact]
-        public void ShiftDragKeepsTheToolOnOneAxis()
+        public void ShiftDragKeepsEachSelectedToolOnOneAxis()
         {
             using (var form = Editor.Start())
             {
                 var scene = Editor.Get<Scene>(form, "scene");
                 Tool a = Editor.Drop(form, "playerList", 0, 100, 100);
-                Point at = Editor.Centre(a);
+                Tool b = Editor.Drop(form, "playerList", 1, 200, 160);
+                Editor.Drag(scene, new Point(20, 20), new Point(300, 250));
+                Point beforeA = a.CurrentPosition;
+                Point beforeB = b.CurrentPosition;
 
+                // Grabbed at its centre, sideways: each keeps its own Y, within the zoom's rounding.
                 Editor.Call(scene, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Shift));
-                Editor.Drag(scene, at, new Point(at.X + 80, at.Y + 20));
-                Editor.Call(scene, "OnKeyUp", new KeyEventArgs(Keys.ShiftKey));
+                Point at = Editor.Centre(a);
+                Editor.Drag(scene, at, new Point(at.X + 80, at.Y + 5));
+                Assert.InRange(a.CurrentPosition.Y, beforeA.Y - 3, beforeA.Y + 3);
+                Assert.InRange(b.CurrentPosition.Y, beforeB.Y - 3, beforeB.Y + 3);
+                Assert.True(a.CurrentPosition.X > beforeA.X + 50);
 
-                Assert.Equal((int)(at.Y / scene.ZoomFactorY), a.CurrentPosition.Y);
-                Assert.True(a.CurrentPosition.X > (int)(at.X / scene.ZoomFactorX));
+                // Upwards: each keeps its own X.
+                beforeA = a.CurrentPosition;
+                beforeB = b.CurrentPosition;
+                at = Editor.Centre(a);
+                Editor.Drag(scene, at, new Point(at.X + 5, at.Y - 60));
+                Editor.Call(scene, "OnKeyUp", new KeyEventArgs(Keys.ShiftKey));
+                Assert.InRange(a.CurrentPosition.X, beforeA.X - 3, beforeA.X + 3);
+                Assert.InRange(b.CurrentPosition.X, beforeB.X - 3, beforeB.X + 3);
+                Assert.True(b.CurrentPosition.Y < beforeB.Y - 50);
             }
         }
 
@@ -102,6 +116,9 @@ namespace EasyAnimation.Tests
                 Assert.True((bool)Editor.Call(scene, "IsInputKey", Keys.Right));
                 Editor.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Right));
                 Editor.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                Assert.Equal(new Point(before.X + 1, before.Y + 1), b.CurrentPosition);
+                // The move is kept for the scene: a new scene starts from it.
+                Editor.Click(Editor.Get<Label>(form, "l_SzAdd"));
                 Assert.Equal(new Point(before.X + 1, before.Y + 1), b.CurrentPosition);
 
                 Editor.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Control | Keys.A));
@@ -194,14 +211,23 @@ namespace EasyAnimation.Tests
                 Assert.Equal(new[] { a, b }, scene.GetTools());
                 Editor.Click(Editor.Get<Label>(form, "label1")); // fix
                 Assert.True(b.Fixed);
+                Point pinned = b.CurrentPosition;
+                Editor.Call(form, "OnKeyDown", new KeyEventArgs(Keys.Right));
+                Assert.Equal(pinned, b.CurrentPosition);
 
                 Editor.Click(Entry(OpenContextMenu(scene, a), "In den Vordergrund"));
                 Assert.Equal(new[] { b, a }, scene.GetTools());
                 Editor.Click(Entry(OpenContextMenu(scene, a), "In den Hintergrund"));
                 Assert.Equal(new[] { a, b }, scene.GetTools());
 
+                Editor.Mouse(scene, "Down", 5, 5);
+                Editor.Mouse(scene, "Up", 5, 5);
                 Editor.Click(Entry(OpenContextMenu(scene, b), "Lösen"));
                 Assert.False(b.Fixed);
+                // The released tool is selected and moves with the first drag.
+                Point at = Editor.Centre(b);
+                Editor.Drag(scene, at, new Point(at.X, at.Y + 40));
+                Assert.True(b.CurrentPosition.Y > pinned.Y);
                 Editor.Click(Entry(OpenContextMenu(scene, b), "Fixieren"));
                 Assert.True(b.Fixed);
             }
@@ -228,6 +254,14 @@ namespace EasyAnimation.Tests
                 Assert.False(a.TitleIsBlack);
                 Editor.Click(buttons[2]);
                 Assert.True(a.TitleIsBlack);
+
+                // Smaller stops at the smallest size that can still be drawn.
+                for (int i = 0; i < 10; i++)
+                    Editor.Click(buttons[1]);
+                Assert.Equal(1, a.TitleSize);
+                using (var bitmap = new Bitmap(scene.Width, scene.Height))
+                using (var g = Graphics.FromImage(bitmap))
+                    scene.Draw(g, true);
             }
         }
 

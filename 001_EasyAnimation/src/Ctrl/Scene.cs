@@ -139,7 +139,8 @@ namespace easyAnimation.Ctrl
 			if (this.contextMenu.Tool == null)
 				return;
 
-			this.contextMenu.Tool.TitleSize = this.contextMenu.Tool.TitleSize + (e.Bigger ? 1 : -1);
+			// One point is the smallest size a font can be drawn in.
+			this.contextMenu.Tool.TitleSize = Math.Max(1, this.contextMenu.Tool.TitleSize + (e.Bigger ? 1 : -1));
 			this.Refresh();
 		}
 
@@ -182,16 +183,16 @@ namespace easyAnimation.Ctrl
 			if (!this.contextMenu.Tool.Selected)
 			{
 				if (fixIt)
-					this.contextMenu.Tool.Fix();
+					this.Fix(this.contextMenu.Tool);
 				else
-					this.contextMenu.Tool.Release();
+					this.Release(this.contextMenu.Tool);
 			}
-			foreach (Tool tool in this.selectedTools)
+			foreach (Tool tool in new List<Tool>(this.selectedTools))
 			{
 				if (fixIt)
-					tool.Fix();
+					this.Fix(tool);
 				else
-					tool.Release();
+					this.Release(tool);
 			}
 			this.CloseContextMenu();
 		}
@@ -253,15 +254,21 @@ namespace easyAnimation.Ctrl
 			this.CloseContextMenu();
 		}
 
+		/// <summary>
+		/// A fixed tool leaves the selection, a released one joins it.
+		/// </summary>
 		public void Fix(Tool tool)
 		{
 			tool.Fix();
+			this.selectedTools.Remove(tool);
 			this.CloseContextMenu();
 		}
 
 		public void Release(Tool tool)
 		{
 			tool.Release();
+			if (!this.selectedTools.Contains(tool))
+				this.selectedTools.Add(tool);
 			this.CloseContextMenu();
 		}
 
@@ -651,6 +658,7 @@ namespace easyAnimation.Ctrl
 						this.tbSceneText.Text = this.GetCoachesMessage(this.SelectedFrame);
 						this.tbSceneText.Visible = true;
 						this.tbSceneText.SelectAll();
+						this.tbSceneText.Focus();
 					}
 					// set scene text and make it hide
 					else if (this.tbSceneText.Visible)
@@ -895,13 +903,14 @@ namespace easyAnimation.Ctrl
 							{
 								Point newPos = new Point(e.X - this.selectedTools[i].LastMouseDownPosition.X, e.Y - this.selectedTools[i].LastMouseDownPosition.Y);
 								// With Shift held, movement is limited to the axis that has moved
-								// further since the button went down.
+								// further since the button went down; on the other axis each tool
+								// keeps the coordinate it had then.
 								if (this.shiftDown)
 								{
 									if (DistanceBetween(this.mouseDownPosition.Y, e.Y) > DistanceBetween(this.mouseDownPosition.X, e.X))
-										newPos = new Point(this.mouseDownPosition.X, e.Y - this.selectedTools[i].LastMouseDownPosition.Y);
+										newPos = new Point(this.mouseDownPosition.X - this.selectedTools[i].LastMouseDownPosition.X, e.Y - this.selectedTools[i].LastMouseDownPosition.Y);
 									else
-										newPos = new Point(e.X - this.selectedTools[i].LastMouseDownPosition.X, this.mouseDownPosition.Y);
+										newPos = new Point(e.X - this.selectedTools[i].LastMouseDownPosition.X, this.mouseDownPosition.Y - this.selectedTools[i].LastMouseDownPosition.Y);
 								}
 
 								// Clamps to the control in pixels, then converts the result back
@@ -1443,12 +1452,14 @@ namespace easyAnimation.Ctrl
 				if (e.KeyCode == Keys.Right)
 					xMove++;
 
-				// Arrow keys move each selected tool by one base unit.
+				// Arrow keys move each selected tool by one base unit and store it for the current
+				// frame.
 				for (int i = 0; i < selectedTools.Count; i++)
 				{
 					this.selectedTools[i].CurrentPosition = new Point(
 						this.selectedTools[i].CurrentPosition.X + xMove,
 						this.selectedTools[i].CurrentPosition.Y + yMove);
+					this.selectedTools[i].AddPosition(this.SelectedFrame, this.selectedTools[i].CurrentPosition);
 				}
 				this.Refresh();
 			}

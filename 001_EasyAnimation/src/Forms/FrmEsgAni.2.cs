@@ -258,7 +258,8 @@ namespace EasyAnimation.Forms
 
         private void l_fixIt_Click(object sender, EventArgs e)
         {
-            List<Tool> selTools = scene.GetSelectedTools();
+            // A copy, because fixing a tool takes it out of the scene's selection.
+            List<Tool> selTools = new List<Tool>(scene.GetSelectedTools());
             // Each selected tool is toggled on its own. With a mixed selection, fixed tools are
             // released and loose ones are fixed.
             foreach (Tool tool in selTools)
@@ -316,6 +317,7 @@ namespace EasyAnimation.Forms
             FrameCounter = FrameCounter + 1;
 
             trackBarMain.SelectedFrame = FrameCounter - 1;
+            scene.SelectedFrame = trackBarMain.SelectedFrame;
             // Cleared last so that the fresh, empty scene does not trigger a save prompt.
             ChangesHappend = false;
             this.Text = langMsg[35] + " Demo";

@@ -450,13 +450,17 @@ namespace EasyAnimation.Forms
         {
             btn_pPlay.BackgroundImage = easyAnimation.Res.btn_playOver;
             btn_pPlay.Enabled = false;
+            // Mono keeps the mouse capture on a disabled control, so clicks on Pause would come
+            // back here.
+            btn_pPlay.Capture = false;
 
             if (frameCount > 1)
             {
                 scene.UnselectTools();
 
                 playing = true;
-                DateTime dt = DateTime.Now;
+                // A resumed playback starts the frame's clock at the paused time.
+                DateTime dt = DateTime.Now.AddMilliseconds(-_i_milliseconds / dd_speed);
                 TimeSpan ts;
                 int milliseconds = _i_milliseconds;
                 int i = _i;
@@ -507,7 +511,8 @@ namespace EasyAnimation.Forms
                     // CalculateCurrentPositions.
                     if (milliseconds > 1000)
                     {
-                        int millisec = (int)((i + d_MaxDurDivThousand) / dd_speed);
+                        // Whole seconds up to the end of the finished frame, as SliderMoved counts.
+                        int millisec = (int)((i + 1) / dd_speed);
 
                         if (millisec < 10) l_Time.Text = "00:0" + millisec;
                         else if (millisec > 59 && millisec < 70) l_Time.Text = "01:0" + (millisec - 60);
