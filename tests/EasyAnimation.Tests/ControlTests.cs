@@ -101,6 +101,8 @@ namespace EasyAnimation.Tests
             Assert.Equal("vidsMJPG", Encoding.ASCII.GetString(avi, 108, 8));
             Assert.Equal(25, System.BitConverter.ToInt32(avi, 132));     // rate
 
+            AssertListsEndInside(avi, 12, avi.Length);
+
             string text = Encoding.ASCII.GetString(avi);
             int movi = text.IndexOf("movi");
             int index = text.IndexOf("idx1");
@@ -115,6 +117,21 @@ namespace EasyAnimation.Tests
                     Assert.Equal(ImageFormat.Jpeg, jpeg.RawFormat);
                     Assert.Equal(new Size(64, 48), jpeg.Size);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Walks the RIFF tree: every chunk ends inside the list that holds it.
+        /// </summary>
+        private static void AssertListsEndInside(byte[] avi, int start, int end)
+        {
+            for (int at = start; at < end; )
+            {
+                int size = System.BitConverter.ToInt32(avi, at + 4);
+                Assert.InRange(at + 8 + size, at + 8, end);
+                if (Encoding.ASCII.GetString(avi, at, 4) == "LIST")
+                    AssertListsEndInside(avi, at + 12, at + 8 + size);
+                at += 8 + size + size % 2;
             }
         }
     }

@@ -21,6 +21,9 @@ namespace EasyAnimation.Tests
                 Assert.NotNull(Editor.Get<PlayerList>(form, "toolList").GetPlayerListItem(37));
                 Assert.Equal(1, Editor.Get<int>(form, "FrameCounter"));
                 Assert.NotNull(Editor.Get<Scene>(form, "scene").FieldImage);
+                // The speed knob stands in the middle, at speed 1.0.
+                var speed = Editor.Get<EasyAnimation.Ctrl.SpeedSlider>(form, "speedSlider1");
+                Assert.Equal(Editor.Get<int>(speed, "TrackLength") / 2, Editor.Get<int>(speed, "knobPosition"));
             }
         }
 

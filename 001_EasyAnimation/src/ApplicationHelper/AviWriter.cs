@@ -97,7 +97,7 @@ namespace EasyAnimation.ApplicationHelper
             this.writer.Write(new byte[16]);
 
             this.WriteFourCC("LIST");
-            this.writer.Write(MoviListStart - 32);
+            this.writer.Write(MoviListStart - 96);    // strl ends where hdrl ends
             this.WriteFourCC("strl");
             this.WriteFourCC("strh");
             this.writer.Write(56);

@@ -11,8 +11,13 @@ namespace EasyAnimation.Ctrl
         public delegate void speedslidermovedEvent(double value);
         public new event speedslidermovedEvent SliderMoved;
 
-        public SpeedSlider()
+        /// <summary>
+        /// The base point and the knob stand in the middle (speed 1.0) at the width the form
+        /// gives the control.
+        /// </summary>
+        protected override void OnSizeChanged(EventArgs e)
         {
+            base.OnSizeChanged(e);
             this.setSliderBasePoint(this.TrackLength / 2, false);
         }
 
