@@ -467,7 +467,6 @@ namespace EasyAnimation.Forms
                 trackBarMain.SelectedFrame = _i;
 
                 maxduration = (int)(1000 * dd_speed);
-                d_MaxDurDivThousand = 1.0 / dd_speed;
 
                 while (true)
                 {
@@ -1031,15 +1030,13 @@ namespace EasyAnimation.Forms
         /// <param name="value">Wert, um den sich die Geschwindigkeit verändert</param>
         private void speedSlider1_SliderMoved(double value)
         {
-            // The speed is kept in hundredths. A value of 0.755 becomes 75, so dd_speed is 0.75,
-            // maxduration 750 and d_MaxDurDivThousand about 1.333.
+            // The speed is kept in hundredths. A value of 0.755 becomes 75, so dd_speed is 0.75
+            // and maxduration 750.
             speed = (int)(value * 100);
 
             dd_speed = speed / 100.0;
 
             maxduration = (int)(1000 * dd_speed);
-
-            d_MaxDurDivThousand = 1.0 / dd_speed;
         }
 
         /// <summary>

@@ -21,7 +21,6 @@ namespace EasyAnimation.Forms
         private bool changesHappend;
         private int currentFrame;
         private int currentSelectedField;
-        private double d_MaxDurDivThousand;
         private Point[] enteringPoints;
         private Rectangle[] fieldBounds;
         private int frameCount;
