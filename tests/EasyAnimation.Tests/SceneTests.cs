@@ -230,6 +230,15 @@ namespace EasyAnimation.Tests
                 Assert.True(b.CurrentPosition.Y > pinned.Y);
                 Editor.Click(Entry(OpenContextMenu(scene, b), "Fixieren"));
                 Assert.True(b.Fixed);
+
+                // With two tools selected and the fixed one between them, the edit menu moves both.
+                Tool c = Editor.Drop(form, "playerList", 0, 200, 100);
+                Editor.Drag(scene, new Point(20, 20), new Point(400, 200));
+                Assert.Equal(new[] { a, c }, scene.GetSelectedTools().OrderBy(t => t == c));
+                Editor.Click(Editor.Get<Label>(form, "label4"));
+                Assert.Same(b, scene.GetTools().Last());
+                Editor.Click(Editor.Get<Label>(form, "label5"));
+                Assert.Same(b, scene.GetTools().First());
             }
         }
 

@@ -136,7 +136,7 @@ namespace EasyAnimation.Forms
 
             for (int i = 0; i < score; i++)
             {
-                scene.BringToFront(selTools[0]);
+                scene.BringToFront(selTools[i]);
             }
         }
 
@@ -147,7 +147,7 @@ namespace EasyAnimation.Forms
 
             for (int i = 0; i < score; i++)
             {
-                scene.SendToBack(selTools[0]);
+                scene.SendToBack(selTools[i]);
             }
         }
 
