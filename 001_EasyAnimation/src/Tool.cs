@@ -176,10 +176,10 @@ namespace easyAnimation
         {
             Point point = Point.Empty;
 
-            // Frames past the end reuse the last stored position.
+            // Frames past the end reuse the last stored position; with none stored it is empty.
             if (Positions.Count > frame)
                 point = Positions[frame];
-            else if (frame == Positions.Count)
+            else if (frame == Positions.Count && frame > 0)
                 point = Positions[frame - 1];
             else if (Positions.Count > 0)
                 point = Positions[Positions.Count - 1];

@@ -76,6 +76,15 @@ namespace EasyAnimation.Tests
         [Fact]
         public void AviWriterWritesAMotionJpegAviWithEveryFrame()
         {
+            // An export that cannot open its file leaves Play usable.
+            using (var form = Editor.Start())
+            {
+                Editor.Click(Editor.Get<Label>(form, "l_SzAdd"));
+                string missing = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "clip.avi");
+                Editor.Dialogs(() => form.createVideo(missing, 64, 48, 80, 25, new System.Windows.Forms.ProgressBar(), false, false));
+                Assert.True(Editor.Get<Panel>(form, "btn_pPlay").Enabled);
+            }
+
             string file = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".avi");
             AviWriter writer = new AviWriter();
             writer.Open(file, 25, 80);

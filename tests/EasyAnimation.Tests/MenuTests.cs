@@ -67,7 +67,7 @@ namespace EasyAnimation.Tests
                     Editor.Click(label);
                     Assert.True(box.Visible);
                     box.Text = "Pressing";
-                    Editor.Call(box, "OnKeyDown", new KeyEventArgs(Keys.Return));
+                    Editor.Call(box, "OnKeyUp", new KeyEventArgs(Keys.Return));
                     Assert.False(box.Visible);
                     Assert.Equal("Pressing", label.Text);
 

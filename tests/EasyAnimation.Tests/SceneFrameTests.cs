@@ -159,6 +159,9 @@ namespace EasyAnimation.Tests
             tool.Fix();
             scene.CalculateCurrentPositions(0, 5, 10);
             Assert.Equal(new Point(200, 150), tool.CurrentPosition);
+
+            // A tool with no stored position yet stands at the origin.
+            Assert.Equal(Point.Empty, new Tool(new Bitmap(10, 10)).GetPosition(0, false));
         }
 
         [Fact]

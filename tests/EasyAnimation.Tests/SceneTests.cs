@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using easyAnimation;
+using easyAnimation.ApplicationHelper;
 using easyAnimation.Ctrl;
 using easyAnimation.ObjectModel;
 using EasyAnimation.Forms;
@@ -24,6 +25,11 @@ namespace EasyAnimation.Tests
 
                 Color field = ((Bitmap)Editor.Get<Scene>(form, "scene").FieldImage).GetPixel(10, 10);
                 Assert.True(field.B > 150 && field.G < 130, field.ToString()); // 1.jpg is blue, 0.jpg green
+
+                // A palette image (GIF) is loaded as one that can be drawn on.
+                string gif = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".gif");
+                new Bitmap(8, 6).Save(gif, ImageFormat.Gif);
+                Assert.Equal(new Size(8, 6), ImageHelper.LoadFromFile(gif).Size);
             }
         }
 
@@ -141,6 +147,13 @@ namespace EasyAnimation.Tests
                 Editor.Click(Editor.Get<Label>(form, "label6"));
 
                 Assert.Equal(new[] { a }, scene.GetTools());
+
+                // The context menu on a tool outside the selection deletes that tool alone.
+                Tool c = Editor.Drop(form, "playerList", 1, 200, 100);
+                SceneContextMenu menu = OpenContextMenu(scene, a);
+                Editor.Click(Entry(menu, "Löschen"));
+                Assert.Equal(new[] { c }, scene.GetTools());
+                Assert.False(menu.Visible);
             }
         }
 
@@ -261,6 +274,10 @@ namespace EasyAnimation.Tests
                 Assert.Equal("Torwart", a.Title);
                 Assert.Equal(8, a.TitleSize);
                 Assert.False(a.TitleIsBlack);
+                // The form's own size buttons have no tool to act on.
+                Editor.Click(Editor.Get<PictureBox>(form, "pb_TextPlus"));
+                Editor.Click(Editor.Get<PictureBox>(form, "pb_TextMinus"));
+                Assert.Equal(8, a.TitleSize);
                 Editor.Click(buttons[2]);
                 Assert.True(a.TitleIsBlack);
 

@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using easyAnimation.Ctrl;
 using Xunit;
@@ -39,6 +40,19 @@ namespace EasyAnimation.Tests
                 // Entry 18 holds two variants; the menus show the first.
                 Assert.Equal("Fixieren", Editor.Get<Label>(form, "l_fixIt").Text);
                 Assert.Equal("Exportieren als avi...", Editor.Get<Label>(form, "l_MM_exportAvi").Text);
+            }
+
+            // Without the file every entry is empty and the window still opens.
+            string file = Path.Combine(Editor.AppPath, "data", "lang", "res_de.txt");
+            File.Move(file, file + ".off");
+            try
+            {
+                using (var form = Editor.Start())
+                    Assert.Equal("", Editor.LangMsg(form)[18]);
+            }
+            finally
+            {
+                File.Move(file + ".off", file);
             }
         }
     }

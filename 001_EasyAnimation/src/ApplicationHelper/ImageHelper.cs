@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
 using System.IO;
 
 namespace easyAnimation.ApplicationHelper
@@ -17,7 +18,11 @@ namespace easyAnimation.ApplicationHelper
             {
                 using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
-                    return Image.FromStream(fs);
+                    // The image reads from its stream as long as it lives, so it gets a copy in
+                    // memory instead of the file stream that is closed on return.
+                    MemoryStream ms = new MemoryStream();
+                    fs.CopyTo(ms);
+                    return Image.FromStream(ms);
                 }
             }
             catch (ArgumentException)
@@ -33,11 +38,12 @@ namespace easyAnimation.ApplicationHelper
                 using (FileStream fs = new FileStream(filename, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     // Copies the pixels into a new Bitmap with the same size and pixel format, so
-                    // the result does not depend on the stream that is closed on return.
+                    // the result does not depend on the stream that is closed on return. An indexed
+                    // format (palette or grayscale) cannot be drawn on, so it becomes 32 bpp ARGB.
                     using (Image img = Image.FromStream(fs))
                     {
                         // create a bitmap at the current dimmensions
-                        Bitmap bitmap = new Bitmap(img.Width, img.Height, img.PixelFormat);
+                        Bitmap bitmap = new Bitmap(img.Width, img.Height, (img.PixelFormat & PixelFormat.Indexed) != 0 ? PixelFormat.Format32bppArgb : img.PixelFormat);
                         using (Graphics g = Graphics.FromImage(bitmap))
                         {
                             g.CompositingQuality = CompositingQuality.HighQuality;

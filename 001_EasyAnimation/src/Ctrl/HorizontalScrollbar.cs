@@ -80,17 +80,22 @@ namespace EasyAnimation.Ctrl
             e.Graphics.FillRectangle(backgroundBrush, new Rectangle(1, 1, this.Width - 2, this.Height - 2));
 
 
-            e.Graphics.FillRectangle(new SolidBrush(col_Slider), new Rectangle(SliderPosition + 28, 2, sliderWidth, 10));
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(41, 110, 187)), new Rectangle(SliderPosition + 27, 1, sliderWidth + 1, 11));
+            Pen borderPen = new Pen(Color.FromArgb(41, 110, 187));
+            using (SolidBrush sliderBrush = new SolidBrush(col_Slider))
+                e.Graphics.FillRectangle(sliderBrush, new Rectangle(SliderPosition + 28, 2, sliderWidth, 10));
+            e.Graphics.DrawRectangle(borderPen, new Rectangle(SliderPosition + 27, 1, sliderWidth + 1, 11));
             e.Graphics.DrawImage(easyAnimation.Res.scrollCenter, new Point(SliderPosition + sliderWidth / 2, 3));
 
-            e.Graphics.FillRectangle(new SolidBrush(col_Left), new Rectangle(2, 2, 23, 10));
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(41, 110, 187)), new Rectangle(1, 1, 24, 11));
+            using (SolidBrush leftBrush = new SolidBrush(col_Left))
+                e.Graphics.FillRectangle(leftBrush, new Rectangle(2, 2, 23, 10));
+            e.Graphics.DrawRectangle(borderPen, new Rectangle(1, 1, 24, 11));
             e.Graphics.DrawImage(easyAnimation.Res.scrollLeft, new Point(9, 5));
 
-            e.Graphics.FillRectangle(new SolidBrush(col_Right), new Rectangle(this.Width - 25, 2, 23, 10));
-            e.Graphics.DrawRectangle(new Pen(Color.FromArgb(41, 110, 187)), new Rectangle(this.Width - 26, 1, 24, 11));
+            using (SolidBrush rightBrush = new SolidBrush(col_Right))
+                e.Graphics.FillRectangle(rightBrush, new Rectangle(this.Width - 25, 2, 23, 10));
+            e.Graphics.DrawRectangle(borderPen, new Rectangle(this.Width - 26, 1, 24, 11));
             e.Graphics.DrawImage(easyAnimation.Res.scrollRight, new Point(this.Width - 18, 5));
+            borderPen.Dispose();
             
         }
 
@@ -201,7 +206,7 @@ namespace EasyAnimation.Ctrl
                     col_Left = Color.FromArgb(15, 60, 112);
                 else if (this.hitTest(new Rectangle(this.Width - 26, 1, 24, 12), e.Location))
                     col_Right = Color.FromArgb(15, 60, 112);
-                
+                this.Invalidate();
 
             }
 

@@ -154,7 +154,8 @@ namespace easyAnimation.Ctrl
                                     ( imgwidth == 221 ) || ( imgwidth == 225 ) || ( imgwidth == 229 ) ||
                                     ( imgwidth == 233 ) || ( imgwidth == 237 ) )
                                 {
-                                    //do nothing
+                                    // Only the thumbnail above is used, so the full-size image is released.
+                                    image.Dispose();
                                 }
                                 else
                                 {
@@ -183,6 +184,7 @@ namespace easyAnimation.Ctrl
                                         this.flpMain.Controls.Add( group );
                                         group = new PlayerListGroup();
                                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
+                                        mwidthtmp = item.Width + item.Margin.Left + item.Margin.Right;
                                     }
                                     group.AddItem( item );
 
@@ -210,6 +212,7 @@ namespace easyAnimation.Ctrl
                                         this.flpMain.Controls.Add( group );
                                         group = new PlayerListGroup();
                                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
+                                        mwidthtmp = item.Width + item.Margin.Left + item.Margin.Right;
                                     }
                                     group.AddItem( item );
 
@@ -232,6 +235,7 @@ namespace easyAnimation.Ctrl
                                         this.flpMain.Controls.Add( group );
                                         group = new PlayerListGroup();
                                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
+                                        mwidthtmp = item.Width + item.Margin.Left + item.Margin.Right;
                                     }
                                     group.AddItem( item );
                                 }

@@ -27,7 +27,8 @@ namespace EasyAnimation.Ctrl
             Graphics buffer_g = Graphics.FromImage(buffer);
 
             buffer_g.Clear(Color.FromArgb(8, 38, 74));
-            buffer_g.DrawLine(new Pen(Color.FromArgb(25, 63, 108)), 0, 0, this.Width, 0);
+            using (Pen linePen = new Pen(Color.FromArgb(25, 63, 108)))
+                buffer_g.DrawLine(linePen, 0, 0, this.Width, 0);
 
             int i;
             if (flag_showPercentBar) 
@@ -35,20 +36,25 @@ namespace EasyAnimation.Ctrl
 
                 // One cell per 2 percent, so 100 gives 50 cells and integer division drops an odd
                 // unit. At width 645 the cells are 12 px apart and 10 px wide, starting at x 8.
-                for (i = 0; i < i_percent / 2; i++)
-                    buffer_g.FillRectangle(new SolidBrush(Color.FromArgb(18, 94, 169)), new Rectangle(i * (this.Width / 50) + 8, 2, this.Width / 50 - 2, 7));
+                using (SolidBrush cellBrush = new SolidBrush(Color.FromArgb(18, 94, 169)))
+                    for (i = 0; i < i_percent / 2; i++)
+                        buffer_g.FillRectangle(cellBrush, new Rectangle(i * (this.Width / 50) + 8, 2, this.Width / 50 - 2, 7));
 
 
 
                 StringFormat stringFormat = new StringFormat();
                 stringFormat.Alignment = StringAlignment.Center;
 
-                buffer_g.DrawString(str_shownText + " (" + i_percent.ToString() + "%)", new Font("Arial", 7, FontStyle.Regular), new SolidBrush(Color.White), this.Width / 2, 0, stringFormat);
+                using (Font textFont = new Font("Arial", 7, FontStyle.Regular))
+                using (SolidBrush textBrush = new SolidBrush(Color.White))
+                    buffer_g.DrawString(str_shownText + " (" + i_percent.ToString() + "%)", textFont, textBrush, this.Width / 2, 0, stringFormat);
 
             }
 
             Graphics g = this.CreateGraphics();
             g.DrawImage(buffer, this.ClientRectangle);
+            g.Dispose();
+            buffer_g.Dispose();
             buffer.Dispose();
             GC.Collect();
 

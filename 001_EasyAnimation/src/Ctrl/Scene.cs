@@ -167,6 +167,7 @@ namespace easyAnimation.Ctrl
 						Draw(g, false);
 					}
 					bitmap.Save(dlg.FileName, ImageFormat.Png);
+					bitmap.Dispose();
 				}
 			}
 			this.CloseContextMenu();
@@ -218,8 +219,15 @@ namespace easyAnimation.Ctrl
 			if (this.contextMenu.Tool == null)
 				return;
 
-			// DeleteTool removes from selectedTools, so the loop runs over a copy to avoid
-			// changing the list while it is being enumerated.
+			// A clicked tool outside the selection goes alone, as with bring to front; a clicked
+			// selected tool takes the whole selection with it. DeleteTool removes from
+			// selectedTools, so the loop runs over a copy to avoid changing the list while it is
+			// being enumerated.
+			if (!this.contextMenu.Tool.Selected)
+			{
+				this.DeleteTool(this.contextMenu.Tool);
+				return;
+			}
 			List<Tool> copy = new List<Tool>(this.selectedTools);
 			foreach (Tool tool in copy)
 			{
@@ -516,24 +524,26 @@ namespace easyAnimation.Ctrl
 				return;
 			Point p1 = new Point((int)(tool.StartPoint.X * this.zoomFactorX), (int)(tool.StartPoint.Y * this.zoomFactorY));
 			Point p2 = new Point((int)(tool.EndPoint.X * this.zoomFactorX), (int)(tool.EndPoint.Y * this.zoomFactorY));
+			Pen pen = new Pen(tool.Color, tool.LineThickness);
 			switch (tool.Type)
 			{
 				case DrawingMode.Arrow:
-					Pen arrowPen = new Pen(tool.Color, tool.LineThickness);
 					AdjustableArrowCap arrowCap = new AdjustableArrowCap(5, 5, true);
-					arrowPen.CustomEndCap = arrowCap;
-					g.DrawLine(arrowPen, p1, p2);
+					pen.CustomEndCap = arrowCap;
+					g.DrawLine(pen, p1, p2);
+					arrowCap.Dispose();
 					break;
 				case DrawingMode.Line:
-					g.DrawLine(new Pen(tool.Color, tool.LineThickness), p1, p2);
+					g.DrawLine(pen, p1, p2);
 					break;
 				case DrawingMode.Cycle:
-					g.DrawEllipse(new Pen(tool.Color, tool.LineThickness), new Rectangle(p1.X, p1.Y, p2.X - p1.X, p2.Y - p1.Y));
+					g.DrawEllipse(pen, new Rectangle(p1.X, p1.Y, p2.X - p1.X, p2.Y - p1.Y));
 					break;
 				case DrawingMode.Rectangle:
-					g.DrawRectangle(new Pen(tool.Color, tool.LineThickness), new Rectangle(p1.X, p1.Y, p2.X - p1.X, p2.Y - p1.Y));
+					g.DrawRectangle(pen, new Rectangle(p1.X, p1.Y, p2.X - p1.X, p2.Y - p1.Y));
 					break;
 			}
+			pen.Dispose();
 		}
 
 		/// <summary>
@@ -590,9 +600,12 @@ namespace easyAnimation.Ctrl
 
 			this.zoomFactorX = (double)this.Width / this.normalSize.Width;
 			this.zoomFactorY = (double)this.Height / this.normalSize.Height;
+			// The tools are rescaled here on the UI thread, which alone adds and removes them.
+			this.ResizeSceneObjects();
 
 			// The font follows the zoom but never goes below 6 points. Example: zoom 0.5 gives 16,
 			// zoom 0.1 gives 6.
+			this.demoLabelFont.Dispose();
 			this.demoLabelFont = new Font("Arial", (int)(32.0 * this.zoomFactorX) > 6 ? (int)(32.0 * this.zoomFactorX) : 6);
 			this.coachesMessageFont = new Font("Arial", (int)(32.0 * this.zoomFactorX) > 6 ? (int)(32.0 * this.zoomFactorX) : 6);
 
@@ -1205,10 +1218,12 @@ namespace easyAnimation.Ctrl
 					{
 						StringFormat sf = new StringFormat();
 						sf.Alignment = StringAlignment.Center;
+						Font titleFont = new Font("Arial", tool.TitleSize);
 						if (tool.TitleIsBlack)
-							g.DrawString(tool.Title, new Font("Arial", tool.TitleSize), this.brushBlack, sp.X + tool.Width / 2, sp.Y - 10, sf);
+							g.DrawString(tool.Title, titleFont, this.brushBlack, sp.X + tool.Width / 2, sp.Y - 10, sf);
 						else
-							g.DrawString(tool.Title, new Font("Arial", tool.TitleSize), this.brushWhite, sp.X + tool.Width / 2, sp.Y - 10, sf);
+							g.DrawString(tool.Title, titleFont, this.brushWhite, sp.X + tool.Width / 2, sp.Y - 10, sf);
+						titleFont.Dispose();
 					}
 				}
 			}
@@ -1419,7 +1434,6 @@ namespace easyAnimation.Ctrl
 				lock (this.imageResizerLock)
 				{
 					this.ResizeFieldImage();
-					this.ResizeSceneObjects();
 					this.Invalidate();
 				}
 			}

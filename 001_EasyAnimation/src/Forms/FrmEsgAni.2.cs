@@ -338,8 +338,9 @@ namespace EasyAnimation.Forms
         #region tb_TrainerText_KeyDown
         private void tb_TrainerText_KeyDown(object sender, KeyEventArgs e)
         {
-            // Every key press stores the caption under the selected frame's index, so each frame
-            // keeps its own text. Return only hides the editor. The text stays stored.
+            // Every key release stores the caption under the selected frame's index, so each frame
+            // keeps its own text with the character just typed. Return only hides the editor. The
+            // text stays stored.
             coachMessages[trackBarMain.SelectedFrame] = tb_TrainerText.Text;
             l_trainerText.Text = tb_TrainerText.Text;
 
@@ -414,8 +415,8 @@ namespace EasyAnimation.Forms
             if (currentToolIndexForDelete != -1)
             {
                 scene.GetTool(currentToolIndexForDelete).TitleSize += 1;
+                toolTextSize = scene.GetTool(currentToolIndexForDelete).TitleSize;
             }
-            toolTextSize = scene.GetTool(currentToolIndexForDelete).TitleSize;
             scene.Refresh();
         }
         #endregion
@@ -429,7 +430,10 @@ namespace EasyAnimation.Forms
             {
                 scene.GetTool(currentToolIndexForDelete).TitleSize -= 1;
             }
-            toolTextSize = scene.GetTool(currentToolIndexForDelete).TitleSize;
+            if (currentToolIndexForDelete != -1)
+            {
+                toolTextSize = scene.GetTool(currentToolIndexForDelete).TitleSize;
+            }
             scene.Refresh();
         }
         #endregion

@@ -1084,7 +1084,7 @@ namespace EasyAnimation.Forms
             this.tb_TrainerText.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
             this.tb_TrainerText.Visible = false;
             this.tb_TrainerText.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.PANEL_main_PreviewKeyDown);
-            this.tb_TrainerText.KeyDown += new System.Windows.Forms.KeyEventHandler(this.tb_TrainerText_KeyDown);
+            this.tb_TrainerText.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tb_TrainerText_KeyDown);
             // 
             // l_trainerText
             // 

@@ -418,7 +418,11 @@ namespace EasyAnimation.Forms
         /// <param name="e">Die ausgelösten Parameter</param>
         private void btn_pStop_Click(object sender, EventArgs e)
         {
-            stopPlaying = true;
+            // Like pause, only a running playback can be stopped.
+            if (playing)
+            {
+                stopPlaying = true;
+            }
         }
 
         /// <summary>
@@ -594,9 +598,6 @@ namespace EasyAnimation.Forms
         {
             if (frameCount > 1)
             {
-                btn_pPlay.BackgroundImage = easyAnimation.Res.btn_playOver;
-                btn_pPlay.Enabled = false;
-
                 ApplicationHelper.AviWriter writer = null;
                 writer = new EasyAnimation.ApplicationHelper.AviWriter();
 
@@ -640,6 +641,9 @@ namespace EasyAnimation.Forms
                     return;
                 }
 
+                // Play stays usable until the target is confirmed and the writer is open.
+                btn_pPlay.BackgroundImage = easyAnimation.Res.btn_playOver;
+                btn_pPlay.Enabled = false;
                 scene.UnselectTools();
 
                 playing = true;
@@ -681,11 +685,13 @@ namespace EasyAnimation.Forms
 
                     // The scene is drawn at its on-screen size and then scaled to the requested
                     // video size, so the aspect ratio follows videoWidth and videoHeight.
-                    Bitmap resizedImage = new Bitmap(bitmapToWorkWith.GetThumbnailImage(videoWidth, videoHeight, callB, IntPtr.Zero));
+                    Image thumbnail = bitmapToWorkWith.GetThumbnailImage(videoWidth, videoHeight, callB, IntPtr.Zero);
+                    Bitmap resizedImage = new Bitmap(thumbnail);
                     writer.AddFrame(resizedImage);
 
                     //Ressourcenschaden vermeiden
                     bitmapToWorkWith.Dispose();
+                    thumbnail.Dispose();
                     resizedImage.Dispose();
                     GC.Collect();
 
@@ -805,6 +811,8 @@ namespace EasyAnimation.Forms
                     else
                     {
                         MessageBox.Show(langMsg[87], langMsg[88], MessageBoxButtons.OK);
+                        btn_pPlay.Enabled = true;
+                        btn_pPlay.BackgroundImage = easyAnimation.Res.btn_play;
                         return;
                     }
                     #endregion

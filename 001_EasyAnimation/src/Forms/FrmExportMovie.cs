@@ -42,7 +42,7 @@ namespace EasyAnimation.Forms
                 if (EasyAnimation.Properties.Settings.Default.ExportFilename == "")
                 {
                     filenameTextBox.Text = Application.CommonAppDataPath + "\\scene.avi";
-                    saveVideo.InitialDirectory = Application.CommonAppDataPath + "\\scene.avi";
+                    saveVideo.InitialDirectory = Application.CommonAppDataPath;
                     EasyAnimation.Properties.Settings.Default.ExportFilename = Application.CommonAppDataPath + "\\scene.avi";
                     EasyAnimation.Properties.Settings.Default.Save();
                 }
@@ -68,7 +68,7 @@ namespace EasyAnimation.Forms
 
                 if (EasyAnimation.Properties.Settings.Default.ExportFilename == "")
                 {
-                    saveVideo.InitialDirectory = Application.CommonAppDataPath + "\\scene.flv";
+                    saveVideo.InitialDirectory = Application.CommonAppDataPath;
                     filenameTextBox.Text = Application.CommonAppDataPath + "\\scene.flv";
                     EasyAnimation.Properties.Settings.Default.ExportFilename = Application.CommonAppDataPath + "\\scene.flv";
                 }

@@ -791,8 +791,12 @@ namespace EasyAnimation.Forms
             }
             else
             {
-                // Without a language file the array keeps 98 null entries and the labels keep
-                // their designer text.
+                // Without a language file every entry is empty, as a missing line is, and the
+                // labels keep their designer text.
+                for (int i = 0; i < 98; i++)
+                {
+                    langMsg[i] = "";
+                }
                 MessageBox.Show("Languagefile not found!");
             }
         } // end LoadLanguages
@@ -864,27 +868,27 @@ namespace EasyAnimation.Forms
             switch (index % 6)
             {
                 case 0:
-                    currentPen = new Pen(Color.FromArgb(255, 0, 0));
+                    currentPen.Color = Color.FromArgb(255, 0, 0);
                     break;
 
                 case 1:
-                    currentPen = new Pen(Color.FromArgb(0, 255, 0));
+                    currentPen.Color = Color.FromArgb(0, 255, 0);
                     break;
 
                 case 2:
-                    currentPen = new Pen(Color.FromArgb(0, 0, 255));
+                    currentPen.Color = Color.FromArgb(0, 0, 255);
                     break;
 
                 case 3:
-                    currentPen = new Pen(Color.FromArgb(255, 255, 0));
+                    currentPen.Color = Color.FromArgb(255, 255, 0);
                     break;
 
                 case 4:
-                    currentPen = new Pen(Color.FromArgb(255, 0, 255));
+                    currentPen.Color = Color.FromArgb(255, 0, 255);
                     break;
 
                 case 5:
-                    currentPen = new Pen(Color.FromArgb(0, 255, 255));
+                    currentPen.Color = Color.FromArgb(0, 255, 255);
                     break;
             }
 

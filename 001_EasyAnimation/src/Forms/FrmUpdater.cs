@@ -71,6 +71,7 @@ namespace EasyAnimation.Forms
             }
             catch( Exception ex )
             {
+                client.Dispose();
                 this.tabControl1.SelectTab( 0 );
                 MessageBox.Show( "Es ist ein Fehler aufgetreten! Details: " + ex.Message );
             }
@@ -86,6 +87,17 @@ namespace EasyAnimation.Forms
 
         void Client2_DownloadFileCompleted( object sender, AsyncCompletedEventArgs e )
         {
+            ( ( WebClient )sender ).Dispose();
+            // A failed or cancelled download leaves no usable file: back to the first page.
+            if( e.Error != null || e.Cancelled )
+            {
+                this.tabControl1.SelectTab( 0 );
+                if( e.Error != null )
+                {
+                    MessageBox.Show( "Es ist ein Fehler aufgetreten! Details: " + e.Error.Message );
+                }
+                return;
+            }
             string path = Path.GetDirectoryName( Application.ExecutablePath );
             System.Diagnostics.Process.Start( path + "\\Updater.exe" );
             System.Diagnostics.Process.GetCurrentProcess().Kill();
