@@ -580,9 +580,9 @@ namespace EasyAnimation.Forms
             this.l_MM_NewHelp.TabIndex = 0;
             this.l_MM_NewHelp.Text = "Hilfe";
             this.l_MM_NewHelp.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.l_MM_NewHelp.MouseLeave += new System.EventHandler(this.l_MM_help_MouseLeave);
+            this.l_MM_NewHelp.MouseLeave += new System.EventHandler(this.l_MM_NewHelp_MouseLeave);
             this.l_MM_NewHelp.Click += new System.EventHandler(this.LblNewHelp_Click);
-            this.l_MM_NewHelp.MouseEnter += new System.EventHandler(this.l_MM_help_MouseEnter);
+            this.l_MM_NewHelp.MouseEnter += new System.EventHandler(this.l_MM_NewHelp_MouseEnter);
             // 
             // l_MM_Website
             // 
@@ -1727,7 +1727,7 @@ namespace EasyAnimation.Forms
             this.pnlBtnDuplicate.TabIndex = 17;
             this.pnlBtnDuplicate.MouseLeave += new System.EventHandler(this.pnlBtnDuplicate_MouseLeave);
             this.pnlBtnDuplicate.PreviewKeyDown += new System.Windows.Forms.PreviewKeyDownEventHandler(this.PANEL_main_PreviewKeyDown);
-            this.pnlBtnDuplicate.Click += new System.EventHandler(this.label11_Click);
+            this.pnlBtnDuplicate.Click += new System.EventHandler(this.pnlBtnDuplicate_Click);
             this.pnlBtnDuplicate.MouseEnter += new System.EventHandler(this.pnlBtnDuplicate_MouseEnter);
             // 
             // pictureBox12
@@ -1740,7 +1740,7 @@ namespace EasyAnimation.Forms
             this.pictureBox12.TabIndex = 1;
             this.pictureBox12.TabStop = false;
             this.pictureBox12.MouseLeave += new System.EventHandler(this.pnlBtnDuplicate_MouseLeave);
-            this.pictureBox12.Click += new System.EventHandler(this.label11_Click);
+            this.pictureBox12.Click += new System.EventHandler(this.pnlBtnDuplicate_Click);
             this.pictureBox12.MouseEnter += new System.EventHandler(this.pnlBtnDuplicate_MouseEnter);
             // 
             // lblDuplicateScene
@@ -1755,7 +1755,7 @@ namespace EasyAnimation.Forms
             this.lblDuplicateScene.Text = "Szene duplizieren";
             this.lblDuplicateScene.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.lblDuplicateScene.MouseLeave += new System.EventHandler(this.pnlBtnDuplicate_MouseLeave);
-            this.lblDuplicateScene.Click += new System.EventHandler(this.label11_Click);
+            this.lblDuplicateScene.Click += new System.EventHandler(this.pnlBtnDuplicate_Click);
             this.lblDuplicateScene.MouseEnter += new System.EventHandler(this.pnlBtnDuplicate_MouseEnter);
             // 
             // btn_pAddFrame

@@ -50,13 +50,13 @@ namespace EasyAnimation.Forms
 
 		private void pnlColor_Click(object sender, EventArgs e)
 		{
-			ColorDialog x = new ColorDialog();
-			x.Color = this.pnlColor.BackColor;
+			ColorDialog colorDialog = new ColorDialog();
+			colorDialog.Color = this.pnlColor.BackColor;
 			// The panel and the scene colour change only on OK, so cancelling keeps the previous
 			// colour.
-			if (x.ShowDialog() == DialogResult.OK) {
-				this.pnlColor.BackColor = x.Color;
-				this.scene.DrawingColor = x.Color;
+			if (colorDialog.ShowDialog() == DialogResult.OK) {
+				this.pnlColor.BackColor = colorDialog.Color;
+				this.scene.DrawingColor = colorDialog.Color;
 			}
 		}
 
@@ -150,7 +150,7 @@ namespace EasyAnimation.Forms
 			this.scene.ClearDrawingToolsFromScene();
 		}
 
-		private void label11_Click(object sender, EventArgs e)
+		private void pnlBtnDuplicate_Click(object sender, EventArgs e)
 		{
 			// Duplicate the scene first so SelectedFrame already points at the new frame when the
 			// track bar is synced to it.

@@ -502,9 +502,9 @@ namespace EasyAnimation.Forms
         private void FrmEsgAni_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Cancel keeps the form open; any other answer continues with shutdown.
-            DialogResult g = this.BewareOfLoosingData();
+            DialogResult answer = this.BewareOfLoosingData();
 
-            if (g == DialogResult.Cancel)
+            if (answer == DialogResult.Cancel)
             {
                 e.Cancel = true;
             }
@@ -631,21 +631,21 @@ namespace EasyAnimation.Forms
             // The labels are widened by 11 px only after all positions are set, so the spacing
             // above uses the text widths. AutoSize is turned off first, otherwise the width would
             // snap back to the text.
-            int ttt = l_Menu_Datei.Width;
+            int labelWidth = l_Menu_Datei.Width;
             l_Menu_Datei.AutoSize = false;
-            l_Menu_Datei.Width = ttt + 11;
+            l_Menu_Datei.Width = labelWidth + 11;
 
-            ttt = l_Menu_Bearbeiten.Width;
+            labelWidth = l_Menu_Bearbeiten.Width;
             l_Menu_Bearbeiten.AutoSize = false;
-            l_Menu_Bearbeiten.Width = ttt + 11;
+            l_Menu_Bearbeiten.Width = labelWidth + 11;
 
-            ttt = l_MM_Vorlage.Width;
+            labelWidth = l_MM_Vorlage.Width;
             l_MM_Vorlage.AutoSize = false;
-            l_MM_Vorlage.Width = ttt + 11;
+            l_MM_Vorlage.Width = labelWidth + 11;
 
-            ttt = l_Menu_hilfe.Width;
+            labelWidth = l_Menu_hilfe.Width;
             l_Menu_hilfe.AutoSize = false;
-            l_Menu_hilfe.Width = ttt + 11;
+            l_Menu_hilfe.Width = labelWidth + 11;
         } // LoadMainMenuPositions
 
         /// <summary>

@@ -76,19 +76,19 @@ namespace EasyAnimation.Forms
 
         private void l_template_Click(object sender, MouseEventArgs e)
         {
-            Label tag;
+            Label templateLabel;
             Point point;
 
             // Right button opens the template context panel instead of loading. The label's Tag
             // holds the template file path, which is kept for l_DeleteTempl_Click.
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
-                tag = (Label)sender;
-                deleteTemplateFileTemp = (String)tag.Tag;
+                templateLabel = (Label)sender;
+                deleteTemplateFileTemp = (String)templateLabel.Tag;
 
                 // e.Location is relative to the label. Going through screen coordinates gives the
                 // point in this form's client coordinates, where the panel lives.
-                point = PointToClient(tag.PointToScreen(e.Location));
+                point = PointToClient(templateLabel.PointToScreen(e.Location));
                 // The 5 px shift puts the pointer inside the panel. Example: a click at (200,120)
                 // places the panel at (195,115).
                 point = new Point(point.X - 5, point.Y - 5);
@@ -132,9 +132,8 @@ namespace EasyAnimation.Forms
         private void l_BringtoFront_Click(object sender, EventArgs e)
         {
             List<Tool> selTools = scene.GetSelectedTools();
-            int score = selTools.Count;
 
-            for (int i = 0; i < score; i++)
+            for (int i = 0; i < selTools.Count; i++)
             {
                 scene.BringToFront(selTools[i]);
             }
@@ -143,9 +142,8 @@ namespace EasyAnimation.Forms
         private void l_BringtoBack_Click(object sender, EventArgs e)
         {
             List<Tool> selTools = scene.GetSelectedTools();
-            int score = selTools.Count;
 
-            for (int i = 0; i < score; i++)
+            for (int i = 0; i < selTools.Count; i++)
             {
                 scene.SendToBack(selTools[i]);
             }
@@ -310,7 +308,6 @@ namespace EasyAnimation.Forms
             tb_TrainerText.Text = "";
             l_trainerText.Text = "";
             l_Time.Text = "00:00";
-            string appDir = GetAppPath();
 
             scene.Reset();
 
@@ -1028,9 +1025,8 @@ namespace EasyAnimation.Forms
             hideSubmenu();
         }
 
-        private void l_MM_help_MouseEnter(object sender, EventArgs e)
+        private void l_MM_NewHelp_MouseEnter(object sender, EventArgs e)
         {
-            // The help entry's handlers colour l_MM_NewHelp, not a label named after the handler.
             showSubmenuHilfe();
             l_MM_NewHelp.BackColor = System.Drawing.Color.FromArgb(13, 49, 85);
         }
@@ -1047,7 +1043,7 @@ namespace EasyAnimation.Forms
             l_MM_info.BackColor = System.Drawing.Color.FromArgb(13, 49, 85);
         }
 
-        private void l_MM_help_MouseLeave(object sender, EventArgs e)
+        private void l_MM_NewHelp_MouseLeave(object sender, EventArgs e)
         {
             hideSubmenu();
             l_MM_NewHelp.BackColor = System.Drawing.Color.Transparent;

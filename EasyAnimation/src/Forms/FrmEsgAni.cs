@@ -36,8 +36,8 @@ namespace EasyAnimation.Forms
                     lblNew[i] = new Label();
                     lblNew[i].BackColor = System.Drawing.Color.Transparent;
                     lblNew[i].Cursor = System.Windows.Forms.Cursors.Hand;
-                    lblNew[i].Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                    lblNew[i].ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(234)))), ((int)(((byte)(235)))));
+                    lblNew[i].Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+                    lblNew[i].ForeColor = System.Drawing.Color.FromArgb(236, 234, 235);
                     lblNew[i].Location = new System.Drawing.Point(1, 18 * i);
                     lblNew[i].Name = "l_MM_templ" + i;
                     lblNew[i].Size = new System.Drawing.Size(124, 18);
@@ -64,8 +64,8 @@ namespace EasyAnimation.Forms
                 lblNew[i] = new Label();
                 lblNew[i].BackColor = System.Drawing.Color.FromArgb(20, 77, 134);
                 lblNew[i].Cursor = System.Windows.Forms.Cursors.Hand;
-                lblNew[i].Font = new System.Drawing.Font("Arial", 7.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-                lblNew[i].ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(234)))), ((int)(((byte)(235)))));
+                lblNew[i].Font = new System.Drawing.Font("Arial", 7.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+                lblNew[i].ForeColor = System.Drawing.Color.FromArgb(236, 234, 235);
                 // Sits 2 px lower than the regular 18 px rows, leaving room for the splitter
                 // placed at 18 * i just above it.
                 lblNew[i].Location = new System.Drawing.Point(1, 18 * i+2);
@@ -313,23 +313,23 @@ namespace EasyAnimation.Forms
                     // Whole seconds of playback time: (frame + fraction) / speed. Frame 3 at 50%
                     // with speed 0.5 gives 3.5 / 0.5 = 7 and shows "00:07". A value of 75 shows
                     // "01:15".
-                    int millisec = (int)((frame + (percentage / 100.0)) / dd_speed);
+                    int seconds = (int)((frame + (percentage / 100.0)) / dd_speed);
 
-                    if (millisec < 10) l_Time.Text = "00:0" + millisec;
-                    else if (millisec > 59 && millisec < 70) l_Time.Text = "01:0" + (millisec - 60);
-                    else if (millisec > 69)
+                    if (seconds < 10) l_Time.Text = "00:0" + seconds;
+                    else if (seconds > 59 && seconds < 70) l_Time.Text = "01:0" + (seconds - 60);
+                    else if (seconds > 69)
                     {
-                        int num = millisec / 60;
-                        if (millisec - 60 * num < 10)
+                        int minutes = seconds / 60;
+                        if (seconds - 60 * minutes < 10)
                         {
-                            l_Time.Text = "0" + num + ":0" + (millisec - 60 * num);
+                            l_Time.Text = "0" + minutes + ":0" + (seconds - 60 * minutes);
                         }
                         else
                         {
-                            l_Time.Text = "0" + num + ":" + (millisec - 60 * num);
+                            l_Time.Text = "0" + minutes + ":" + (seconds - 60 * minutes);
                         }
                     }
-                    else l_Time.Text = "00:" + millisec;
+                    else l_Time.Text = "00:" + seconds;
 
                     l_Time.Refresh();
                 }
@@ -448,9 +448,9 @@ namespace EasyAnimation.Forms
         /// <summary>
         /// Führt die Wiedergabe der Animation aus
         /// </summary>
-        /// <param name="_i_milliseconds">Der Zeitwert in Millisekunden</param>
-        /// <param name="_i">Der Frame</param>
-        private void playAnimation(int _i_milliseconds, int _i)
+        /// <param name="startMilliseconds">Der Zeitwert in Millisekunden</param>
+        /// <param name="startFrame">Der Frame</param>
+        private void playAnimation(int startMilliseconds, int startFrame)
         {
             btn_pPlay.BackgroundImage = easyAnimation.Res.btn_playOver;
             btn_pPlay.Enabled = false;
@@ -464,11 +464,11 @@ namespace EasyAnimation.Forms
 
                 playing = true;
                 // A resumed playback starts the frame's clock at the paused time.
-                DateTime dt = DateTime.Now.AddMilliseconds(-_i_milliseconds / dd_speed);
+                DateTime dt = DateTime.Now.AddMilliseconds(-startMilliseconds / dd_speed);
                 TimeSpan ts;
-                int milliseconds = _i_milliseconds;
-                int i = _i;
-                trackBarMain.SelectedFrame = _i;
+                int milliseconds = startMilliseconds;
+                int i = startFrame;
+                trackBarMain.SelectedFrame = startFrame;
 
                 maxduration = (int)(1000 * dd_speed);
 
@@ -515,23 +515,23 @@ namespace EasyAnimation.Forms
                     if (milliseconds > 1000)
                     {
                         // Whole seconds up to the end of the finished frame, as SliderMoved counts.
-                        int millisec = (int)((i + 1) / dd_speed);
+                        int seconds = (int)((i + 1) / dd_speed);
 
-                        if (millisec < 10) l_Time.Text = "00:0" + millisec;
-                        else if (millisec > 59 && millisec < 70) l_Time.Text = "01:0" + (millisec - 60);
-                        else if (millisec > 69)
+                        if (seconds < 10) l_Time.Text = "00:0" + seconds;
+                        else if (seconds > 59 && seconds < 70) l_Time.Text = "01:0" + (seconds - 60);
+                        else if (seconds > 69)
                         {
-                            int num = millisec / 60;
-                            if (millisec - 60 * num < 10)
+                            int minutes = seconds / 60;
+                            if (seconds - 60 * minutes < 10)
                             {
-                                l_Time.Text = "0" + num + ":0" + (millisec - 60 * num);
+                                l_Time.Text = "0" + minutes + ":0" + (seconds - 60 * minutes);
                             }
                             else
                             {
-                                l_Time.Text = "0" + num + ":" + (millisec - 60 * num);
+                                l_Time.Text = "0" + minutes + ":" + (seconds - 60 * minutes);
                             }
                         }
-                        else l_Time.Text = "00:" + millisec;
+                        else l_Time.Text = "00:" + seconds;
 
                         l_Time.Refresh();
 
@@ -552,7 +552,7 @@ namespace EasyAnimation.Forms
                         }
                         else
                         {
-                            //Damit CalculateCurrentPositions und AnimationSpeed an d_MaxDur orientiert sind
+                            //Damit CalculateCurrentPositions und AnimationSpeed an maxduration orientiert sind
                             scene.CalculateCurrentPositions(i, (milliseconds), 1000);
                             scene.Refresh();
                         }
@@ -598,11 +598,10 @@ namespace EasyAnimation.Forms
         {
             if (frameCount > 1)
             {
-                ApplicationHelper.AviWriter writer = null;
-                writer = new EasyAnimation.ApplicationHelper.AviWriter();
+                ApplicationHelper.AviWriter writer = new EasyAnimation.ApplicationHelper.AviWriter();
 
                 //Aktuellen Weg ohne Datei holen
-                string R_filename = filename.Substring(0, (filename.LastIndexOf('\\') + 1)) + Guid.NewGuid() + ".avi";
+                string tempAviFilename = filename.Substring(0, (filename.LastIndexOf('\\') + 1)) + Guid.NewGuid() + ".avi";
 
                 try
                 {
@@ -627,7 +626,7 @@ namespace EasyAnimation.Forms
                     #region support flv
                     if (createFlv)
                     {
-                        writer.Open(R_filename, frameRate, videoQuality);
+                        writer.Open(tempAviFilename, frameRate, videoQuality);
                     }
                     else
                     {
@@ -678,19 +677,18 @@ namespace EasyAnimation.Forms
                     }
 
                     //add frame to avi
-                    Bitmap bitmapToWorkWith = mainImage;
                     // GetThumbnailImage requires an abort callback. abortCallback always returns
                     // false, so scaling is never aborted.
-                    Image.GetThumbnailImageAbort callB = new Image.GetThumbnailImageAbort(abortCallback);
+                    Image.GetThumbnailImageAbort abortHandler = new Image.GetThumbnailImageAbort(abortCallback);
 
                     // The scene is drawn at its on-screen size and then scaled to the requested
                     // video size, so the aspect ratio follows videoWidth and videoHeight.
-                    Image thumbnail = bitmapToWorkWith.GetThumbnailImage(videoWidth, videoHeight, callB, IntPtr.Zero);
+                    Image thumbnail = mainImage.GetThumbnailImage(videoWidth, videoHeight, abortHandler, IntPtr.Zero);
                     Bitmap resizedImage = new Bitmap(thumbnail);
                     writer.AddFrame(resizedImage);
 
                     //Ressourcenschaden vermeiden
-                    bitmapToWorkWith.Dispose();
+                    mainImage.Dispose();
                     thumbnail.Dispose();
                     resizedImage.Dispose();
                     GC.Collect();
@@ -776,37 +774,37 @@ namespace EasyAnimation.Forms
                         sw.Close();
 
                         #region swf-Video rendern
-                        if (System.IO.File.Exists(R_filename))
+                        if (System.IO.File.Exists(tempAviFilename))
                         {
                             string ApplicationFolder = GetAppPath();
-                            System.Diagnostics.Process BatchLauncher = new System.Diagnostics.Process();
+                            System.Diagnostics.Process ffmpegProcess = new System.Diagnostics.Process();
                             // -y lets ffmpeg overwrite without asking, and -b sets the bitrate.
                             // The output format follows the extension of the output path.
-                            BatchLauncher.StartInfo.Arguments = " -i \"" + R_filename + "\" -y -b 5000000 \"" + filename.Substring(0, filename.LastIndexOf('.')) + ".swf\"";
-                            BatchLauncher.StartInfo.FileName = ApplicationFolder + @"\ffmpeg.exe";
-                            BatchLauncher.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                            BatchLauncher.Start();
+                            ffmpegProcess.StartInfo.Arguments = " -i \"" + tempAviFilename + "\" -y -b 5000000 \"" + filename.Substring(0, filename.LastIndexOf('.')) + ".swf\"";
+                            ffmpegProcess.StartInfo.FileName = ApplicationFolder + @"\ffmpeg.exe";
+                            ffmpegProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                            ffmpegProcess.Start();
                             // WaitForExit blocks until ffmpeg finishes, so the SWF is complete
                             // before the FLV conversion reuses the same temporary AVI.
-                            BatchLauncher.WaitForExit();
+                            ffmpegProcess.WaitForExit();
                         }
                         #endregion
                     }
 
                     #region flv-Video rendern
-                    if (System.IO.File.Exists(R_filename))
+                    if (System.IO.File.Exists(tempAviFilename))
                     {
                         string ApplicationFolder = GetAppPath();
-                        System.Diagnostics.Process BatchLauncher = new System.Diagnostics.Process();
-                        BatchLauncher.StartInfo.Arguments = " -i \"" + R_filename + "\" -y -b 5000000 \"" + filename + "\"";
-                        BatchLauncher.StartInfo.FileName = ApplicationFolder + @"\ffmpeg.exe";
-                        BatchLauncher.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
-                        BatchLauncher.Start();
-                        BatchLauncher.WaitForExit();
+                        System.Diagnostics.Process ffmpegProcess = new System.Diagnostics.Process();
+                        ffmpegProcess.StartInfo.Arguments = " -i \"" + tempAviFilename + "\" -y -b 5000000 \"" + filename + "\"";
+                        ffmpegProcess.StartInfo.FileName = ApplicationFolder + @"\ffmpeg.exe";
+                        ffmpegProcess.StartInfo.WindowStyle = System.Diagnostics.ProcessWindowStyle.Hidden;
+                        ffmpegProcess.Start();
+                        ffmpegProcess.WaitForExit();
 
                         // The temporary AVI is removed only after the FLV conversion has finished
                         // reading it.
-                        System.IO.File.Delete(R_filename);
+                        System.IO.File.Delete(tempAviFilename);
                     }
                     else
                     {
