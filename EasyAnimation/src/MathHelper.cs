@@ -7,8 +7,8 @@ namespace easyAnimation
     {
         public static double DistanceBetweenTwoPoints(Point point1, Point point2)
         {
-            double a = (double)point1.X - (double)point2.X;
-            double b = (double)point1.Y - (double)point2.Y;
+            double a = (double)point1.X - point2.X;
+            double b = (double)point1.Y - point2.Y;
             return Math.Sqrt(a * a + b * b);
         }
 
@@ -18,7 +18,7 @@ namespace easyAnimation
             int sinus = centerPoint.Y - rotationPoint.Y;
             // Atan alone covers only -90..90 degrees. Dividing by radians-per-degree converts, and
             // the int cast truncates toward zero.
-            int degrees = (int)(Math.Atan((double)sinus / (double)cosinus) / 0.017453292519943295);
+            int degrees = (int)(Math.Atan((double)sinus / cosinus) / 0.017453292519943295);
 
             int fixedValue;
             // A negative X difference lies in the other half-plane, so 180 is added.
@@ -49,13 +49,13 @@ namespace easyAnimation
         public static Size GetSizeInBounds(Size bounds, Size size)
         {
             // Width is fitted first. Bounds 100x100 and size 200x100 give 100x50.
-            double scale = (double)bounds.Width / (double)size.Width;
+            double scale = (double)bounds.Width / size.Width;
             int resultHeight = (int)(size.Height * scale);
             if (resultHeight <= bounds.Height)
             {
                 return new Size(bounds.Width, resultHeight);
             }
-            scale = (double)bounds.Height / (double)size.Height;
+            scale = (double)bounds.Height / size.Height;
             int resultWidth = (int)(size.Width * scale);
             if (resultWidth <= bounds.Width)
             {

@@ -106,10 +106,8 @@ namespace easyAnimation
         {
             get
             {
-                var zCurrent = CurrentPosition;
-
                 // The cast truncates, so X 105 at zoom 1.5 gives 157.
-                return new Point((int)(zCurrent.X * zoomFactorX), (int)(CurrentPosition.Y * zoomFactorY));
+                return new Point((int)(CurrentPosition.X * zoomFactorX), (int)(CurrentPosition.Y * zoomFactorY));
             }
         }
 
@@ -250,10 +248,10 @@ namespace easyAnimation
             // Hit box around the midpoint of corners 0 and 2. With midpoint (100,50), X must be
             // strictly between 87 and 113 and Y strictly between 38 and 64.
             if (rotator.Length > 2)
-                if (point.X > ((useZoomedPosition ? rotator[0].X : rotator[0].X) + (useZoomedPosition ? rotator[2].X : rotator[2].X)) / 2 - 13)
-                    if (point.X < ((useZoomedPosition ? rotator[0].X : rotator[0].X) + (useZoomedPosition ? rotator[2].X : rotator[2].X)) / 2 + 13)
-                        if (point.Y > ((useZoomedPosition ? rotator[0].Y : rotator[0].Y) + (useZoomedPosition ? rotator[2].Y : rotator[2].Y)) / 2 - 12)
-                            if (point.Y < ((useZoomedPosition ? rotator[0].Y : rotator[0].Y) + (useZoomedPosition ? rotator[2].Y : rotator[2].Y)) / 2 + 14)
+                if (point.X > (rotator[0].X + rotator[2].X) / 2 - 13)
+                    if (point.X < (rotator[0].X + rotator[2].X) / 2 + 13)
+                        if (point.Y > (rotator[0].Y + rotator[2].Y) / 2 - 12)
+                            if (point.Y < (rotator[0].Y + rotator[2].Y) / 2 + 14)
                                 return true;
 
             return false;

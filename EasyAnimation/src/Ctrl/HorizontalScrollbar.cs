@@ -133,9 +133,8 @@ namespace EasyAnimation.Ctrl
             }
             else
             {
-                Point p = e.Location;
                 // A click on the bare track pages by 40 px toward the click.
-                if (p.X < SliderPosition + 27)
+                if (e.Location.X < SliderPosition + 27)
                     this.SliderPosition -= 40;
                 else if (e.Location.X > SliderPosition + sliderWidth)
                     this.SliderPosition += 40;
@@ -219,7 +218,7 @@ namespace EasyAnimation.Ctrl
         {
             // Ranges 0.0 to 1.0 after clamping, so 187 of 374 gives 0.5. At width 55 or 56 the
             // maximum is 0 and the double division gives NaN, not an exception.
-            return (double)this.SliderPosition / (double)this.i_sliderPositionMax;
+            return (double)this.SliderPosition / this.i_sliderPositionMax;
         }
 
         private bool hitTest(Rectangle rect1, Point point1)

@@ -23,40 +23,40 @@ namespace easyAnimation.Ctrl
 
         #region public methods
 
-        public void LoadFromPath( string filepath, bool loadLottoPlayer, string toolboxtype )
+        public void LoadFromPath( string filepath, bool loadPlayers, string toolboxtype )
         {
             string fullpath = GetAppPath();
             FileInfo configfile = new FileInfo( fullpath + @"\data\tools.config" );
             string line = string.Empty;
             string[] info;
-            int buildingcount;
+            int toolcount;
             int i = 0;
             FileInfo tmpImg;
-            int imgwidth = 0;
+            int imgnum = 0;
             Image image;
             PlayerListGroup group = new PlayerListGroup();
             PlayerListItem item;
             double imgp;
-            int mwidth, mwidthtmp;
+            int mwidth, rowwidth;
             int margin;
 
             if( configfile.Exists == true )
             {
                 using( StreamReader reader = new StreamReader( configfile.FullName, Encoding.UTF8 ) )
                 {
-                    #region count buildings
-                    buildingcount = int.Parse( reader.ReadLine() );
-                    #endregion count buildings
+                    #region count tools
+                    toolcount = int.Parse( reader.ReadLine() );
+                    #endregion count tools
                     #region skip whitespace
                     reader.ReadLine();
                     reader.ReadLine();
                     #endregion skip whitespace
 
                     #region people
-                    if( loadLottoPlayer == true )
+                    if( loadPlayers == true )
                     {
-                        imgwidth = 1;
-                        tmpImg = new FileInfo( fullpath + "/data/tools/0_" + imgwidth + ".png" );
+                        imgnum = 1;
+                        tmpImg = new FileInfo( fullpath + "/data/tools/0_" + imgnum + ".png" );
                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
                         while( tmpImg.Exists == true )
                         {
@@ -71,13 +71,13 @@ namespace easyAnimation.Ctrl
                             group.AddItem( item );
 
                             i++;
-                            imgwidth++;
-                            tmpImg = new FileInfo( fullpath + "/data/tools/0_" + imgwidth + ".png" );
+                            imgnum++;
+                            tmpImg = new FileInfo( fullpath + "/data/tools/0_" + imgnum + ".png" );
                         }
                         this.flpMain.Controls.Add( group );
 
-                        imgwidth = 1;
-                        tmpImg = new FileInfo( fullpath + "/data/tools/1_" + imgwidth + ".png" );
+                        imgnum = 1;
+                        tmpImg = new FileInfo( fullpath + "/data/tools/1_" + imgnum + ".png" );
                         group = new PlayerListGroup();
                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
                         while( tmpImg.Exists == true )
@@ -93,8 +93,8 @@ namespace easyAnimation.Ctrl
                             group.AddItem( item );
 
                             i++;
-                            imgwidth++;
-                            tmpImg = new FileInfo( fullpath + "/data/tools/1_" + imgwidth + ".png" );
+                            imgnum++;
+                            tmpImg = new FileInfo( fullpath + "/data/tools/1_" + imgnum + ".png" );
                         }
                         this.flpMain.Controls.Add( group );
                     }
@@ -105,35 +105,35 @@ namespace easyAnimation.Ctrl
                     reader.ReadLine();
                     reader.ReadLine();
                     #endregion skip whitespace
-                    for( int l = 24; l < ( buildingcount + 24 ); l++ )
+                    for( int l = 24; l < ( toolcount + 24 ); l++ )
                     {
                         line = reader.ReadLine().Replace( " ", "" );
                         info = line.Split( ';' );
                         if( info[0] != string.Empty )
                         {
-                            imgwidth = int.Parse( info[0] );
+                            imgnum = int.Parse( info[0] );
                             tmpImg = new FileInfo( fullpath + "/data/tools/" + info[7] );
                             if( tmpImg.Exists == true && info[6] == "True" && info[1] == toolboxtype )
                             {
                                 group = new PlayerListGroup();
                                 group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
                                 image = ImageHelper.LoadFromFile( fullpath + "/data/tools/" + info[7] );
-                                imgp = ( ( imgwidth == 41 || imgwidth == 45 || imgwidth == 89 ) ? 0.36 : 0.45 );
+                                imgp = ( ( imgnum == 41 || imgnum == 45 || imgnum == 89 ) ? 0.36 : 0.45 );
                                 mwidth = 32;
-                                mwidthtmp = 0;
+                                rowwidth = 0;
 
                                 item = new PlayerListItem();
                                 item.PlayerNum = l;
-                                item.Id = imgwidth;
+                                item.Id = imgnum;
                                 Size imgsize = new Size( ( int )( image.Width * 0.65 ), ( int )( image.Height * 0.65 ) );
-                                if( imgwidth == 49 )
+                                if( imgnum == 49 )
                                 {
                                     imgsize = new Size( 99, 41 );
                                 }
 
-                                if( ( imgwidth == 209 ) || ( imgwidth == 213 ) || ( imgwidth == 217 ) ||
-                                    ( imgwidth == 221 ) || ( imgwidth == 225 ) || ( imgwidth == 229 ) ||
-                                    ( imgwidth == 233 ) || ( imgwidth == 237 ) )
+                                if( ( imgnum == 209 ) || ( imgnum == 213 ) || ( imgnum == 217 ) ||
+                                    ( imgnum == 221 ) || ( imgnum == 225 ) || ( imgnum == 229 ) ||
+                                    ( imgnum == 233 ) || ( imgnum == 237 ) )
                                 {
                                     mwidth = 130;
                                 }
@@ -148,11 +148,11 @@ namespace easyAnimation.Ctrl
                                     item.Margin = new Padding( margin, item.Margin.Top, margin, item.Margin.Bottom );
                                 }
                                 group.AddItem( item );
-                                mwidthtmp += ( item.Width + item.Margin.Left + item.Margin.Right );
+                                rowwidth += ( item.Width + item.Margin.Left + item.Margin.Right );
 
-                                if( ( imgwidth == 209 ) || ( imgwidth == 213 ) || ( imgwidth == 217 ) ||
-                                    ( imgwidth == 221 ) || ( imgwidth == 225 ) || ( imgwidth == 229 ) ||
-                                    ( imgwidth == 233 ) || ( imgwidth == 237 ) )
+                                if( ( imgnum == 209 ) || ( imgnum == 213 ) || ( imgnum == 217 ) ||
+                                    ( imgnum == 221 ) || ( imgnum == 225 ) || ( imgnum == 229 ) ||
+                                    ( imgnum == 233 ) || ( imgnum == 237 ) )
                                 {
                                     // Only the thumbnail above is used, so the full-size image is released.
                                     image.Dispose();
@@ -161,10 +161,10 @@ namespace easyAnimation.Ctrl
                                 {
                                     item = new PlayerListItem();
                                     item.PlayerNum = l;
-                                    item.Id = imgwidth + 1;
+                                    item.Id = imgnum + 1;
 
                                     imgsize = new Size( ( int )( image.Width * 0.75 ), ( int )( image.Height * 0.75 ) );
-                                    if( imgwidth == 49 )
+                                    if( imgnum == 49 )
                                     {
                                         imgsize = new Size( 123, 52 );
                                     }
@@ -178,22 +178,22 @@ namespace easyAnimation.Ctrl
                                         margin = ( mwidth - item.Width ) / 2;
                                         item.Margin = new Padding( margin, item.Margin.Top, margin, item.Margin.Bottom );
                                     }
-                                    mwidthtmp += ( item.Width + item.Margin.Left + item.Margin.Right );
-                                    if( mwidthtmp >= this.Width )
+                                    rowwidth += ( item.Width + item.Margin.Left + item.Margin.Right );
+                                    if( rowwidth >= this.Width )
                                     {
                                         this.flpMain.Controls.Add( group );
                                         group = new PlayerListGroup();
                                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
-                                        mwidthtmp = item.Width + item.Margin.Left + item.Margin.Right;
+                                        rowwidth = item.Width + item.Margin.Left + item.Margin.Right;
                                     }
                                     group.AddItem( item );
 
                                     item = new PlayerListItem();
                                     item.PlayerNum = l;
-                                    item.Id = imgwidth + 2;
+                                    item.Id = imgnum + 2;
 
                                     imgsize = new Size( ( int )( image.Width * 0.85 ), ( int )( image.Height * 0.85 ) );
-                                    if( imgwidth == 49 )
+                                    if( imgnum == 49 )
                                     {
                                         imgsize = new Size( 153, 63 );
                                     }
@@ -206,19 +206,19 @@ namespace easyAnimation.Ctrl
                                         margin = ( mwidth - item.Width ) / 2;
                                         item.Margin = new Padding( margin, item.Margin.Top, margin, item.Margin.Bottom );
                                     }
-                                    mwidthtmp += ( item.Width + item.Margin.Left + item.Margin.Right );
-                                    if( mwidthtmp >= this.Width )
+                                    rowwidth += ( item.Width + item.Margin.Left + item.Margin.Right );
+                                    if( rowwidth >= this.Width )
                                     {
                                         this.flpMain.Controls.Add( group );
                                         group = new PlayerListGroup();
                                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
-                                        mwidthtmp = item.Width + item.Margin.Left + item.Margin.Right;
+                                        rowwidth = item.Width + item.Margin.Left + item.Margin.Right;
                                     }
                                     group.AddItem( item );
 
                                     item = new PlayerListItem();
                                     item.PlayerNum = l;
-                                    item.Id = imgwidth + 3;
+                                    item.Id = imgnum + 3;
 
                                     item.Image = image;
                                     item.PreviewImage = ImageHelper.GetThumbnail( item.Image, new Size( ( int )( item.Image.Width * imgp ), ( int )( item.Image.Height * imgp ) ) );
@@ -229,13 +229,13 @@ namespace easyAnimation.Ctrl
                                         margin = ( mwidth - item.Width ) / 2;
                                         item.Margin = new Padding( margin, item.Margin.Top, margin, item.Margin.Bottom );
                                     }
-                                    mwidthtmp += ( item.Width + item.Margin.Left + item.Margin.Right );
-                                    if( mwidthtmp >= this.Width )
+                                    rowwidth += ( item.Width + item.Margin.Left + item.Margin.Right );
+                                    if( rowwidth >= this.Width )
                                     {
                                         this.flpMain.Controls.Add( group );
                                         group = new PlayerListGroup();
                                         group.ItemClicked += new EventHandler<EventArgs>( group_ItemClicked );
-                                        mwidthtmp = item.Width + item.Margin.Left + item.Margin.Right;
+                                        rowwidth = item.Width + item.Margin.Left + item.Margin.Right;
                                     }
                                     group.AddItem( item );
                                 }
@@ -267,10 +267,10 @@ namespace easyAnimation.Ctrl
                 }
                 if( o is PlayerListItem )
                 {
-                    PlayerListItem i = ( PlayerListItem )o;
-                    if( i.Id == id )
+                    PlayerListItem item = ( PlayerListItem )o;
+                    if( item.Id == id )
                     {
-                        return i;
+                        return item;
                     }
                     else
                     {

@@ -21,7 +21,7 @@ namespace EasyAnimation.Ctrl
             InitializeComponent();
         }
 
-        private void drawScene()
+        private void drawProgressbar()
         {
             Image buffer = new Bitmap(this.Width, this.Height);
             Graphics buffer_g = Graphics.FromImage(buffer);
@@ -65,7 +65,7 @@ namespace EasyAnimation.Ctrl
             flag_showPercentBar = _flag_showPercentBar;
             str_shownText = _str_shownText;
             i_percent = _i_percent;
-            drawScene();
+            drawProgressbar();
             // Lets pending window messages run so the bar repaints while the caller keeps the UI
             // thread busy.
             Application.DoEvents();
@@ -73,7 +73,7 @@ namespace EasyAnimation.Ctrl
 
         private void ProgressBar_Paint(object sender, PaintEventArgs e)
         {
-            drawScene();
+            drawProgressbar();
         }
 
         protected override void Dispose(bool disposing)

@@ -627,16 +627,16 @@ namespace easyAnimation.Ctrl
 			object o = drgevent.Data.GetData("PlayerListItem");
 			if (o is PlayerListItem)
 			{
-				PlayerListItem it = ((PlayerListItem)o);
-				Tool tool = new Tool(it.Image);
-				tool.ToolType = it.Id;
-				tool.Animated = it.Animated;
-				tool.Rotatable = it.Rotatable;
+				PlayerListItem item = (PlayerListItem)o;
+				Tool tool = new Tool(item.Image);
+				tool.ToolType = item.Id;
+				tool.Animated = item.Animated;
+				tool.Rotatable = item.Rotatable;
 				Point dropPoint = this.PointToClient(new Point(drgevent.X, drgevent.Y));
 				// Converts the screen drop point to base coordinates and centres the icon on the
 				// cursor. Example: zoom 0.5, client point (300,200) and a 40 x 40 image give
 				// (580,380).
-				tool.AddPosition(this.selectedFrame, new Point((int)(dropPoint.X / zoomFactorX) - it.Image.Width / 2, (int)(dropPoint.Y / zoomFactorY) - it.Image.Height / 2));
+				tool.AddPosition(this.selectedFrame, new Point((int)(dropPoint.X / zoomFactorX) - item.Image.Width / 2, (int)(dropPoint.Y / zoomFactorY) - item.Image.Height / 2));
 				tool.AddAngle(this.selectedFrame, 0);
 				tool.CurrentPosition = tool.GetPosition(this.selectedFrame, false);
 				this.AddTool(tool);
@@ -842,18 +842,18 @@ namespace easyAnimation.Ctrl
 				this.contextMenu.Tool = intersectsTool;
 
 				// prohibit menu to be cut off bounds
-				Point temp = e.Location;
+				Point menuLocation = e.Location;
 				// Keeps the menu inside the control's bounds when it would otherwise run past the
 				// right or bottom edge.
-				if (temp.X + this.contextMenu.Width > this.Width)
+				if (menuLocation.X + this.contextMenu.Width > this.Width)
 				{
-					temp = new Point(this.Width - this.contextMenu.Width, temp.Y);
+					menuLocation = new Point(this.Width - this.contextMenu.Width, menuLocation.Y);
 				}
-				if (temp.Y + this.contextMenu.Height > this.Height)
+				if (menuLocation.Y + this.contextMenu.Height > this.Height)
 				{
-					temp = new Point(temp.X, this.Height - this.contextMenu.Height);
+					menuLocation = new Point(menuLocation.X, this.Height - this.contextMenu.Height);
 				}
-				this.contextMenu.Location = temp;
+				this.contextMenu.Location = menuLocation;
 			}
 			this.mouseDownOnRotator = false;
 			this.mouseDownPosition = Point.Empty;
@@ -1083,9 +1083,7 @@ namespace easyAnimation.Ctrl
 				return current;
 			}
 
-			int v = current + (rotationFrom - normalizedFrom);
-
-			return v;
+			return current + (rotationFrom - normalizedFrom);
 		}
 
 		private int DistanceBetween(int value1, int value2)
@@ -1245,10 +1243,10 @@ namespace easyAnimation.Ctrl
 
 		private void DrawDemoLabel(Graphics g)
 		{
-			for (int y = 60; y < this.Width / this.zoomFactorX; y += 250)
+			for (int x = 60; x < this.Width / this.zoomFactorX; x += 250)
 			{
-				for (int x = 10; x < this.Height / this.zoomFactorY; x += 120)
-					g.DrawString("DEMO", this.demoLabelFont, this.demoLabelBrush, (int)(y * this.zoomFactorX), (int)(x * this.zoomFactorY));
+				for (int y = 10; y < this.Height / this.zoomFactorY; y += 120)
+					g.DrawString("DEMO", this.demoLabelFont, this.demoLabelBrush, (int)(x * this.zoomFactorX), (int)(y * this.zoomFactorY));
 			}
 		}
 
@@ -1360,8 +1358,8 @@ namespace easyAnimation.Ctrl
 		private double DistanceBetweenTwoPoints(Point point1, Point point2)
 		{
 			return Math.Sqrt(
-				(((double)point1.X - (double)point2.X) * ((double)point1.X - (double)point2.X)) +
-				(((double)point1.Y - (double)point2.Y) * ((double)point1.Y - (double)point2.Y)));
+				(((double)point1.X - point2.X) * ((double)point1.X - point2.X)) +
+				(((double)point1.Y - point2.Y) * ((double)point1.Y - point2.Y)));
 		}
 
 		/// <summary>
@@ -1374,7 +1372,7 @@ namespace easyAnimation.Ctrl
 			int y = centerPoint.Y - rotationPoint.Y;
 			// Atan only covers -90..90; the x < 0 branch below adds 180 for the other half plane.
 			// The constant is one degree in radians.
-			int value = (int)(Math.Atan((double)y / (double)x) / 0.017453292519943295);
+			int value = (int)(Math.Atan((double)y / x) / 0.017453292519943295);
 
 			int result;
 			if (x < 0)

@@ -56,8 +56,8 @@ namespace EasyAnimation.Forms
             System.Windows.Forms.Application.DoEvents();
 
            WebClient client = new WebClient();
-           client.DownloadFileCompleted += new AsyncCompletedEventHandler( Client2_DownloadFileCompleted );
-           client.DownloadProgressChanged += new DownloadProgressChangedEventHandler( Client2_DownloadProgressChanged );
+           client.DownloadFileCompleted += new AsyncCompletedEventHandler( client_DownloadFileCompleted );
+           client.DownloadProgressChanged += new DownloadProgressChangedEventHandler( client_DownloadProgressChanged );
 
             FileInfo upd = new FileInfo( str_DestinationFile );
             if( upd.Exists )
@@ -77,7 +77,7 @@ namespace EasyAnimation.Forms
             }
         }
 
-        void Client2_DownloadProgressChanged( object sender, DownloadProgressChangedEventArgs e )
+        void client_DownloadProgressChanged( object sender, DownloadProgressChangedEventArgs e )
         {
             this.l_status.Text = "Update wird heruntergeladen..." + e.ProgressPercentage.ToString() + " %";
             this.progressBar1.Style = ProgressBarStyle.Blocks;
@@ -85,7 +85,7 @@ namespace EasyAnimation.Forms
             System.Windows.Forms.Application.DoEvents();
         }
 
-        void Client2_DownloadFileCompleted( object sender, AsyncCompletedEventArgs e )
+        void client_DownloadFileCompleted( object sender, AsyncCompletedEventArgs e )
         {
             ( ( WebClient )sender ).Dispose();
             // A failed or cancelled download leaves no usable file: back to the first page.
