@@ -707,7 +707,7 @@ namespace EasyAnimation.Forms
             {
                 using (StreamReader sr = new StreamReader(f.FullName, Encoding.UTF8))
                 {
-                    for (int i = 0; i < 98; i++)
+                    for (int i = 0; i < langMsg.Length; i++)
                     {
                         langMsg[i] = sr.ReadLine();
 
@@ -793,7 +793,7 @@ namespace EasyAnimation.Forms
             {
                 // Without a language file every entry is empty, as a missing line is, and the
                 // labels keep their designer text.
-                for (int i = 0; i < 98; i++)
+                for (int i = 0; i < langMsg.Length; i++)
                 {
                     langMsg[i] = "";
                 }
